@@ -1,0 +1,20 @@
+/*
+ * Holds an auto-reply mode and keyword and writes them as a small JSON object.
+ */
+namespace WhatsAppLib {
+    public class ReplyTrigger {
+
+        AutoReplyMode Mode;
+        string Keyword;
+
+        public ReplyTrigger(AutoReplyMode mode, string keyword) {
+            this.Mode = mode;
+            this.Keyword = keyword;
+        }
+
+        public string serialize() {
+            // Mode appears as its enum name; keyword is inserted as given.
+            return $"{{\"mode\": \"{Mode}\", \"keyword\": \"{Keyword}\"}}";
+        }
+    }
+}
