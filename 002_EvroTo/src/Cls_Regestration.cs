@@ -7,7 +7,6 @@
 using System;
 using System.Management;
 using System.Windows.Forms;
-using giga_Crypt_v4;
 using EvroTo.App_Code;
 
 public static class Cls_Regestration

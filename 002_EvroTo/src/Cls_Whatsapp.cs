@@ -218,7 +218,7 @@ public class Cls_Whatsapp
             {
 
                 message_auto_reply = Cls_Nullable.String_DBValue(r["AutoReply_reply"]).Replace("\"", "");
-                msgr.whatsapp.AddAutoreply(new ReplyTrigger(AutoReplyMode.Equal, Cls_Nullable.String_DBValue(r["AutoReply_trigger"])), new ReplyMessage(message_auto_reply));
+                msgr.whatsapp.AddAutoreply(new ReplyTrigger(AutoReplyMode.equal, Cls_Nullable.String_DBValue(r["AutoReply_trigger"])), new ReplyMessage(message_auto_reply));
 
 
             }
@@ -231,20 +231,20 @@ public class Cls_Whatsapp
 
     public static AutoReplyMode GetAutoReplyMode(string autoMode)
     {
-        AutoReplyMode replyMode = AutoReplyMode.Equal;
+        AutoReplyMode replyMode = AutoReplyMode.equal;
 
         if (autoMode.ToLower().StartsWith("equal"))
-            replyMode = AutoReplyMode.Equal;
+            replyMode = AutoReplyMode.equal;
         else if (autoMode.ToLower().StartsWith("like"))
-            replyMode = AutoReplyMode.Like;
+            replyMode = AutoReplyMode.like;
         else if (autoMode.ToLower().StartsWith("start"))
-            replyMode = AutoReplyMode.StartsWith;
+            replyMode = AutoReplyMode.startWith;
         else if (autoMode.ToLower().StartsWith("end"))
-            replyMode = AutoReplyMode.EndsWith;
+            replyMode = AutoReplyMode.endWith;
         else if (autoMode.ToLower().StartsWith("contins"))
-            replyMode = AutoReplyMode.Contains;
+            replyMode = AutoReplyMode.contains;
         else
-            replyMode = AutoReplyMode.Equal;
+            replyMode = AutoReplyMode.equal;
 
         return replyMode;
     }

@@ -15,6 +15,7 @@ using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using WhatsAppLib;
+using Message = WhatsAppLib.Message;
 using System.Drawing;
 using EvroTo;
 

@@ -8,7 +8,6 @@
  * run them all in one transaction. Deletes go by ID from the grid or by the typed number.
  */
 using EvroTo.App_Code;
-using EvroTo.Models;
 using EvroTo.Properties;
 using System;
 using System.Collections.Generic;

@@ -20,6 +20,7 @@ using System.Data;
 using System.Drawing;
 using EvroTo.App_Code;
 using WhatsAppLib;
+using Message = WhatsAppLib.Message;
 using SolteNix;
 using System.Data.OleDb;
 using System.Media;
@@ -141,7 +142,7 @@ namespace EvroTo
                     {
                         // Any exception from DeleteUpToLastSent is swallowed, so a failure there
                         // does not stop the rotation.
-                        proc.DeleteUpToLastSent();
+                        proc.DeleteUpToLastSent(null);
                     }
                     catch { }
                     // The batch size is read again from txtMultiCount on every pass, so the value
@@ -301,8 +302,8 @@ namespace EvroTo
         /// </summary>
         private void Check_Blocked()
         {
-            blocked.Check_DataGrid_Blocked(DG);
-            DG.DataSource = proc.get_All();
+            blocked.Check_DataGrid_Blocked(DG, null);
+            DG.DataSource = proc.get_All(null);
             proc.Set_Grid_Cell_Colers(DG);
         }
         /// <summary>
@@ -504,7 +505,7 @@ namespace EvroTo
             frm.ShowDialog();
             // After the import dialog closes, the grid is rebound from the store and the row count
             // refreshed so the new numbers appear.
-            DG.DataSource = proc.get_All();
+            DG.DataSource = proc.get_All(null);
             lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
         }
         private void MnuImportFromGroup_Click(object sender, EventArgs e)
@@ -512,7 +513,7 @@ namespace EvroTo
             FrmGroupsList frm = new FrmGroupsList();
             frm.Icon = this.Icon;
             frm.ShowDialog();
-            DG.DataSource = proc.get_All();
+            DG.DataSource = proc.get_All(null);
             lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
         }
         private void btnExport_Click(object sender, EventArgs e)
@@ -529,7 +530,7 @@ namespace EvroTo
             if (e.ColumnIndex == 0)
             {
                 int ProcessingID = Cls_Nullable.Int_Value(DG.CurrentRow.Cells["Col_Processing_ID"].Value);
-                if (proc.Delete(ProcessingID))
+                if (proc.Delete(ProcessingID, null))
                 {
                     DG.Rows.RemoveAt(DG.CurrentRow.Index);
                     lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
@@ -547,9 +548,9 @@ namespace EvroTo
                 MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (dlg == DialogResult.Yes)
                 {
-                    if (proc.DeleteAll())
+                    if (proc.DeleteAll(null))
                     {
-                        DG.DataSource = proc.get_All();
+                        DG.DataSource = proc.get_All(null);
                         lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
                         Set_Summary();
                     }
@@ -572,9 +573,9 @@ namespace EvroTo
                 if (dlg == DialogResult.Yes)
                 {
                     // Removes status 1 rows; after rebinding, the row colours are applied again.
-                    if (proc.DeleteStatus(1))
+                    if (proc.DeleteStatus(1, null))
                     {
-                        DG.DataSource = proc.get_All();
+                        DG.DataSource = proc.get_All(null);
                         lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
                         proc.Set_Grid_Cell_Colers(DG);
                         Set_Summary();
@@ -596,9 +597,9 @@ namespace EvroTo
                 if (dlg == DialogResult.Yes)
                 {
                     // The failed option removes status 3 rows.
-                    if (proc.DeleteStatus(3))
+                    if (proc.DeleteStatus(3, null))
                     {
-                        DG.DataSource = proc.get_All();
+                        DG.DataSource = proc.get_All(null);
                         lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
                         proc.Set_Grid_Cell_Colers(DG);
                         Set_Summary();
@@ -629,7 +630,7 @@ namespace EvroTo
                     DataTable dt = new DataTable();
                     // get_data takes a filter condition on Processing.Status_ID; status 1 rows are
                     // exported here.
-                    dt = proc.get_data("Processing.Status_ID =1");
+                    dt = proc.get_data("Processing.Status_ID =1", null);
                     // When no rows match, nothing is written or opened, but the cursor and
                     // progress bar are still reset.
                     if (dt.Rows.Count > 0)
@@ -662,7 +663,7 @@ namespace EvroTo
                     Cursor = Cursors.WaitCursor;
                     DataTable dt = new DataTable();
                     // Exports status 3 rows.
-                    dt = proc.get_data("Processing.Status_ID =3");
+                    dt = proc.get_data("Processing.Status_ID =3", null);
                     if (dt.Rows.Count > 0)
                     {
                         Cls_Export.ExportToExcel(dt, pB, saveFileDialog1.FileName);
@@ -692,7 +693,7 @@ namespace EvroTo
                     Cursor = Cursors.WaitCursor;
                     DataTable dt = new DataTable();
                     // Exports every row, whatever its status.
-                    dt = proc.get_All();
+                    dt = proc.get_All(null);
                     if (dt.Rows.Count > 0)
                     {
                         Cls_Export.ExportToExcel(dt, pB, saveFileDialog1.FileName);
@@ -723,7 +724,7 @@ namespace EvroTo
                     Cursor = Cursors.WaitCursor;
                     DataTable dt = new DataTable();
                     // Exports status 4 rows.
-                    dt = proc.get_data("Processing.Status_ID =4");
+                    dt = proc.get_data("Processing.Status_ID =4", null);
                     if (dt.Rows.Count > 0)
                     {
                         Cls_Export.ExportToExcel(dt, pB, saveFileDialog1.FileName);
@@ -766,7 +767,7 @@ namespace EvroTo
             isRunning = false;
             messenger.Stop();
             Set_Summary();
-            proc.Set_Old_Pending_Faild();
+            proc.Set_Old_Pending_Faild(null);
             Show_Hide(false);
             // The Pause button's text is its state, so a stop made while paused resets it and the
             // next run starts with Pause showing.

@@ -15,8 +15,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using EvroTo.App_Code;
-using EvroTo.My_Codes;
-using GIGASOFT.BIZ_Release;
 using WhatsAppLib;
 using System.IO;
 using Message = WhatsAppLib.Message;
@@ -80,7 +78,6 @@ namespace EvroTo
         /// </summary>
         int Waiting_Sec = 0;
         object threadLock = new object();
-        private bool show = true;
         DataTable dtR = new DataTable();
         int getreadycount = 0;
 
@@ -457,7 +454,7 @@ namespace EvroTo
                             // The switch happens only when the new sender is saved; if saving
                             // fails, the global sender, the channel and the countdown are all left
                             // as they are.
-                            if (sett.Update_Sender_Mobile(Sender))
+                            if (sett.Update_Sender_Mobile(Sender, null))
                             {
                                 cls_Glb_Varibales.Sender_Mobile = Sender;
 
@@ -540,7 +537,7 @@ namespace EvroTo
             foreach (DataRow r in dt.Rows)
             {
                 rply = new ReplyMessage(Cls_Nullable.String_DBValue(r["AutoReply_reply"]));
-                trg = new ReplyTrigger(AutoReplyMode.Contains, Cls_Nullable.String_DBValue(r["AutoReply_trigger"]));
+                trg = new ReplyTrigger(AutoReplyMode.contains, Cls_Nullable.String_DBValue(r["AutoReply_trigger"]));
             }
         }
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
