@@ -12,10 +12,10 @@ using EvroTo.App_Code;
 public static class Cls_Regestration
 {
     /// <summary>
-    /// The zone is looked up on first use of the class; if the machine lacks it, the type
-    /// initializer throws.
+    /// The zone is looked up where it is used, so a machine that lacks it fails only in
+    /// Is_Valid_EasternDate and not in every member of the class.
     /// </summary>
-    private static TimeZoneInfo Eastern_Standard_Time = TimeZoneInfo.FindSystemTimeZoneById("Eastern Standard Time");
+    private static TimeZoneInfo Eastern_Standard_Time => TimeZoneInfo.FindSystemTimeZoneById("Eastern Standard Time");
 
     /// <summary>
     /// Reads VolumeSerialNumber of drive C: through WMI. A null value makes ToString throw.

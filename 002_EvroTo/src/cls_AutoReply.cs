@@ -724,9 +724,9 @@ public class cls_AutoReply
                 else
                     cmd.Parameters.Add("@Is_API", OleDbType.TinyInt).Value = 0;
 
-                cmd.Parameters.Add("@Api_Prefix", OleDbType.Char).Value = Api_Prefix;
-
                 cmd.Parameters.Add("@API_Link", OleDbType.Char).Value = API_Link;
+
+                cmd.Parameters.Add("@Api_Prefix", OleDbType.Char).Value = Api_Prefix;
 
                 cmd.Parameters.Add("@API_Var1", OleDbType.Char).Value = API_Var1;
 

@@ -525,9 +525,9 @@ namespace EvroTo
 
         private void DG_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 0 acts as a per-row delete. The current row leaves the grid only when
-            // proc.Delete reports that it was removed from the store.
-            if (e.ColumnIndex == 0)
+            // The delete icon column acts as a per-row delete. The current row leaves the grid only
+            // when proc.Delete reports that it was removed from the store.
+            if (e.ColumnIndex == Col_Del.Index)
             {
                 int ProcessingID = Cls_Nullable.Int_Value(DG.CurrentRow.Cells["Col_Processing_ID"].Value);
                 if (proc.Delete(ProcessingID, null))
