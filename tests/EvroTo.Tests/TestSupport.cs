@@ -73,9 +73,10 @@ namespace EvroTo.Tests
 
         /// <summary>
         /// Runs the action; every message box or dialog form that opens meanwhile is answered with
-        /// the given result. Returns the captions of the boxes in the order they came.
+        /// the given result, and a save dialog saves to saveAs. Returns the captions of the boxes
+        /// in the order they came.
         /// </summary>
-        public static List<string> Answering(DialogResult answer, Action action)
+        public static List<string> Answering(DialogResult answer, Action action, string saveAs = null)
         {
             var seen = new List<string>();
             var timer = new Timer { Interval = 100 };
@@ -85,6 +86,11 @@ namespace EvroTo.Tests
                 {
                     seen.Add(f.Text);
                     f.DialogResult = answer;
+                }
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Save As" && f.Visible).ToList())
+                {
+                    Descendants(f).OfType<ComboBox>().Last(c => c.Text.EndsWith(".xls")).Text = saveAs;
+                    Descendants(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
                 }
             };
             timer.Start();
@@ -98,6 +104,16 @@ namespace EvroTo.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Descendants(c))
+                    yield return d;
+            }
         }
 
         /// <summary>
