@@ -2,7 +2,8 @@
  * One Chromium session driven through ChromeDriver, on its own profile folder so each channel
  * keeps its login. Find polls for an element and calls Interrupt between polls, so a paused or
  * stopped Messenger acts while it waits. InjectModuleRaid loads the library's client script
- * (ClientScript.js, embedded) that defines window.client for WhatsappWrapper.
+ * (ClientScript.js, embedded) that defines window.client for WhatsappWrapper. A profile folder can
+ * be open in one browser only, so opening it again closes the browser that had it.
  */
 using System;
 using System.Diagnostics;
@@ -17,6 +18,9 @@ namespace WhatsAppLib
 {
     public class Browser : IDisposable
     {
+        private static readonly System.Collections.Generic.Dictionary<string, Browser> openProfiles = new System.Collections.Generic.Dictionary<string, Browser>();
+        private readonly string profile;
+
         public IWebDriver Driver { get; private set; }
         public IJavaScriptExecutor JSExecutor => (IJavaScriptExecutor)Driver;
         /// <summary>
@@ -44,8 +48,12 @@ namespace WhatsAppLib
                 options.BinaryLocation = "/usr/bin/chromium";
             if (!string.IsNullOrEmpty(profilePath))
             {
-                string profile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, profilePath.Replace('\\', Path.DirectorySeparatorChar));
-                options.AddArgument("--user-data-dir=" + Path.GetFullPath(profile));
+                profile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, profilePath.Replace('\\', Path.DirectorySeparatorChar)));
+                options.AddArgument("--user-data-dir=" + profile);
+                Browser previous;
+                lock (openProfiles)
+                    openProfiles.TryGetValue(profile, out previous);
+                previous?.Dispose();
             }
             if (!string.IsNullOrEmpty(proxyAddress))
                 options.AddArgument("--proxy-server=" + proxyAddress);
@@ -62,6 +70,9 @@ namespace WhatsAppLib
             service.SuppressInitialDiagnosticInformation = true;
             Driver = new ChromeDriver(service, options, TimeSpan.FromMinutes(3));
             Process = FindChildProcess(service.ProcessId);
+            if (profile != null)
+                lock (openProfiles)
+                    openProfiles[profile] = this;
             if (hide)
                 Hide();
         }
@@ -86,21 +97,21 @@ namespace WhatsAppLib
 
         /// <summary>
         /// Polls every 200 ms until the locator matches, inside parent when given, and returns the
-        /// first match; throws NoSuchElementException once timeoutInSeconds have passed.
-        /// checkInterrupt false keeps Interrupt out of this wait.
+        /// first match; throws NoSuchElementException once timeoutInSeconds have passed. Interrupt
+        /// is called before each poll; checkInterrupt false keeps it out of this wait.
         /// </summary>
         public IWebElement Find(By by, IWebElement parent = null, int timeoutInSeconds = 10, bool checkInterrupt = true)
         {
             var watch = Stopwatch.StartNew();
             while (true)
             {
+                if (checkInterrupt)
+                    Interrupt?.Invoke();
                 var found = parent == null ? Driver.FindElements(by) : parent.FindElements(by);
                 if (found.Count > 0)
                     return found[0];
                 if (watch.Elapsed.TotalSeconds >= timeoutInSeconds)
                     throw new NoSuchElementException("Not found in " + timeoutInSeconds + "s: " + by);
-                if (checkInterrupt)
-                    Interrupt?.Invoke();
                 Thread.Sleep(200);
             }
         }
@@ -137,6 +148,10 @@ namespace WhatsAppLib
         {
             var driver = Driver;
             Driver = null;
+            if (profile != null)
+                lock (openProfiles)
+                    if (openProfiles.TryGetValue(profile, out Browser holder) && holder == this)
+                        openProfiles.Remove(profile);
             try
             {
                 driver?.Quit();

@@ -159,9 +159,17 @@ namespace WhatsAppLib {
 		public Messenger(string profilePath, string proxyAddress = null) : this(null, profilePath, proxyAddress) {
 		}
 
+		/// <summary>
+		/// Opens this messenger's profile in a WhatsappWrapper and waits for the login, so the
+		/// wrapper's calls (auto-replies, contacts, number checks) can run; browser is the
+		/// wrapper's browser.
+		/// </summary>
 		public void Setup(bool hideBrowser = false)
 		{
-        }
+			whatsapp = new WhatsappWrapper(ProfilePath, ProxyAddress) { LoginTimeout = LoginTimout };
+			whatsapp.Setup(hideBrowser);
+			browser = whatsapp.browser;
+		}
 
 		/// <summary>
 		/// Opens the browser, loads the service and waits up to LoginTimout seconds for the
@@ -189,6 +197,7 @@ namespace WhatsAppLib {
 			if (IsStarted)
 				throw new Exception("Messenger has already started.");
 			IsStarted = true;
+			isActive = true;
 			
 			// Resets every message not already Sent, so a rerun with the same array resends only
 			// the unsent ones.
@@ -248,6 +257,7 @@ namespace WhatsAppLib {
             {
                 browser?.Dispose();
                 IsStarted = false;
+                isActive = false;
             }
 		}
 		/// <summary>

@@ -25,6 +25,9 @@ namespace EvroTo.Tests
             cls_DB.Close_OLE_Connection();
             cls_DB.Set_dbConn(Path.Combine(dir, "dbc.dat"));
             cls_DB.CheckAndCreateNewFields(null);
+            // The message texts and buttons live in the Messages folder beside the program.
+            Directory.Delete(EvroTo.App_Code.cls_Tools.Get_Message_Folder_path(), true);
+            EvroTo.App_Code.cls_Tools.Fill_Buttons_Variables();
             return dir;
         }
 
@@ -73,10 +76,10 @@ namespace EvroTo.Tests
 
         /// <summary>
         /// Runs the action; every message box or dialog form that opens meanwhile is answered with
-        /// the given result, and a save dialog saves to saveAs. Returns the captions of the boxes
-        /// in the order they came.
+        /// the given result, a save dialog saves to saveAs and an input box is answered with input.
+        /// Returns the captions of the boxes in the order they came.
         /// </summary>
-        public static List<string> Answering(DialogResult answer, Action action, string saveAs = null)
+        public static List<string> Answering(DialogResult answer, Action action, string saveAs = null, string input = null)
         {
             var seen = new List<string>();
             var timer = new Timer { Interval = 100 };
@@ -91,6 +94,12 @@ namespace EvroTo.Tests
                 {
                     Descendants(f).OfType<ComboBox>().Last(c => c.Text.EndsWith(".xls")).Text = saveAs;
                     Descendants(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                }
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == typeof(Form) && f.Visible && input != null).ToList())
+                {
+                    seen.Add(f.Text);
+                    f.Controls.OfType<TextBox>().Single().Text = input;
+                    f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
                 }
             };
             timer.Start();
