@@ -36,7 +36,8 @@ def fresh_state():
         "contacts": [],     # [{"name", "mobile"}]
         "groups": [],       # [{"name", "participants": [mobile, ...]}]
         "chats": [],        # names in the chat list, top first
-        "incoming": [],     # [{"id", "from", "text", "time"}] messages customers sent
+        "incoming": [],     # [{"id", "from", "text", "time"}] messages customers sent; the page
+                            # flags them "answered" and "reported"
         "sent": [],         # what the page sent: {"id", "kind", "to", "text", "file", ...}
         "api_queue": [],    # messages get_new_message hands out
         "api_handed": [],   # message_ids already handed out
@@ -182,12 +183,12 @@ class Handler(http.server.BaseHTTPRequestHandler):
                 record["time"] = datetime.datetime.now().isoformat()
                 STATE["sent"].append(record)
             self.reply_json(record)
-        elif path == "/__standin/answered" and self.command == "POST":
+        elif path == "/__standin/flag" and self.command == "POST":
             record = json.loads(self.body().decode("utf-8"))
             with LOCK:
                 for m in STATE["incoming"]:
                     if m.get("id") == record.get("id"):
-                        m["answered"] = True
+                        m[record.get("flag")] = True
             self.reply_json(record)
         elif path == "/favicon.ico":
             self.reply(404, "")

@@ -241,7 +241,7 @@ public class Cls_Whatsapp
             replyMode = AutoReplyMode.startWith;
         else if (autoMode.ToLower().StartsWith("end"))
             replyMode = AutoReplyMode.endWith;
-        else if (autoMode.ToLower().StartsWith("contins"))
+        else if (autoMode.ToLower().StartsWith("contains"))
             replyMode = AutoReplyMode.contains;
         else
             replyMode = AutoReplyMode.equal;

@@ -135,8 +135,14 @@ namespace WhatsAppLib
             return new WebDriverWait(Driver, TimeSpan.FromSeconds(timeoutInSeconds)).Until(condition);
         }
 
+        /// <summary>
+        /// Runs the library's client script in the page; it can run again after every page load.
+        /// </summary>
         public void InjectModuleRaid()
         {
+            using (var stream = typeof(Browser).Assembly.GetManifestResourceStream("WhatsAppLib.ClientScript.js"))
+            using (var reader = new StreamReader(stream))
+                JSExecutor.ExecuteScript(reader.ReadToEnd());
         }
 
         public void Hide()

@@ -136,7 +136,16 @@ namespace WhatsAppLib
             // Injected after the sidebar wait so the script lands in the fully loaded client page
             // rather than the login screen.
             browser.InjectModuleRaid();
+
+            replyTimer = new System.Timers.Timer(2000);
+            replyTimer.Elapsed += checkReplies;
+            replyTimer.Start();
         }
+
+        /// <summary>
+        /// Started by Setup: every tick hands the customer replies to onReply.
+        /// </summary>
+        private System.Timers.Timer replyTimer;
 
         /// <summary>
         /// The null-conditional makes repeated calls harmless; afterwards every member that uses
@@ -144,6 +153,7 @@ namespace WhatsAppLib
         /// </summary>
         public void Discard()
         {
+            replyTimer?.Stop();
             browser?.Dispose();
             browser = null;
         }
@@ -216,6 +226,7 @@ namespace WhatsAppLib
             string attache = "{}";
             if (!string.IsNullOrEmpty(reply.Attachment)) attache = generateAttachementOptions(reply.Attachment);
             string text = reply.Text.Replace("\n", "\\n").Replace("\r", "\\r").Replace("\"", "\\\"");
+            browser.JSExecutor.ExecuteScript("return window.client.addAutoreply(arguments[0], arguments[1], arguments[2])", trigger.serialize(), text, attache);
         }
 
         /// <summary>
@@ -392,8 +403,14 @@ namespace WhatsAppLib
             return flag;
         }
 
+        /// <summary>
+        /// Gives the page again the rules kept in the messenger's chatbotList, after the module was
+        /// injected anew.
+        /// </summary>
         public void Load_Auto_Reply(Messenger msgr)
         {
+            foreach (Chatbot bot in msgr.whatsapp.chatbotList)
+                AddAutoreply(new ReplyTrigger(bot.Mode, bot.Trigger), new ReplyMessage(bot.Reply, File.Exists(bot.Attachment) ? bot.Attachment : null));
         }
 
         /// <summary>

@@ -21,5 +21,7 @@ namespace EvroTo.Tests
         public static JObject Reset(string json = "") => Post("/reset", json);
 
         public static JObject State() => Post("/state", "");
+
+        public static JObject Merge(string json) => Post("/state", json);
     }
 }
