@@ -163,7 +163,7 @@ namespace EvroTo.Tests
                 // The round goes on with the rows still pending (one in flight when the browser was
                 // closed for the swap ends as failed), through the second channel's profile.
                 Assert.True(Ui.WaitFor(() => Sent().Any(m => m.StartsWith("966500000004:")), 120), "the second round did not send the rest");
-                Assert.True(Directory.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Channel", second, "Default")));
+                Assert.True(Directory.Exists(Path.Combine(channels, second, "Default")));
             }
             finally
             {
@@ -180,9 +180,8 @@ namespace EvroTo.Tests
         {
             var main = ShowMain("");
             string channels = EvroTo.App_Code.cls_Tools.Get_Channel_path();
-            foreach (string dir in new[] { Path.Combine(channels, "Work"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Channel", "Work") })
-                if (Directory.Exists(dir))
-                    Directory.Delete(dir, true);
+            if (Directory.Exists(Path.Combine(channels, "Work")))
+                Directory.Delete(Path.Combine(channels, "Work"), true);
             var form = new frmChannels();
             form.Show();
             Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnNew_Click"), input: "Work");
@@ -192,8 +191,7 @@ namespace EvroTo.Tests
 
             dg.CurrentCell = dg.Rows[work].Cells[0];
             Ui.Call(form, "DG_CellContentClick", dg, new DataGridViewCellEventArgs(3, work));
-            // The browser keeps its profiles beside the library (the program's folder when it runs).
-            Assert.True(Directory.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Channel", "Work", "Default")), "the channel's browser profile was not used");
+            Assert.True(Directory.Exists(Path.Combine(channels, "Work", "Default")), "the channel's browser profile was not used");
 
             Ui.Answering(DialogResult.Yes, () => Ui.Click(form, "btnDefault_Click"));
             Assert.True(form.IsDisposed);

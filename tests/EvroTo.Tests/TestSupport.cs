@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,6 +17,20 @@ namespace EvroTo.Tests
     /// </summary>
     public static class TestDb
     {
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        /// <summary>
+        /// The program keeps its files (Messages, Channel, updates) beside its exe, which under the
+        /// test host would be the host's folder: the tests run it as if started from their own
+        /// folder, where EvroTo.exe is.
+        /// </summary>
+        static TestDb()
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                mono_runtime_set_main_args(1, new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EvroTo.exe") });
+        }
+
         public static string Fresh()
         {
             string dir = Path.Combine(Path.GetTempPath(), "evroto-" + Path.GetRandomFileName());

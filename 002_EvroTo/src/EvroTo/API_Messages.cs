@@ -28,8 +28,8 @@ namespace EvroTo
 
         /// <summary>
         /// Sender fields come from cls_Glb_Varibales, with UserID turned into text and from_phone
-        /// fixed to "00". The text, id and phone array come from the caller, and the array
-        /// reference is stored as passed.
+        /// fixed to "00". The text, id, phone and image arrays come from the caller, and the array
+        /// references are stored as passed.
         /// </summary>
         public API_Messages(string msg_id, string msg, string[] phon, string[] attachment = null)
         {
@@ -40,6 +40,7 @@ namespace EvroTo
             message = msg;
             message_id = msg_id;
             phone = phon;
+            image = attachment;
         }
     }
 
