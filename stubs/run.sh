@@ -1,9 +1,10 @@
 #!/usr/bin/env bash
-# Runs a command with the stand-ins in place: starts the local stand-in server once
-# (standin_server.py, on 127.0.0.1), points http_proxy/https_proxy at it, puts stubs/bin (the
-# cmd.exe stand-in) first on PATH and sets MONO_IOMAP=all. The browser reaches the WhatsApp Web
-# stand-in over https (the domain is HSTS preloaded), so the stand-in's own CA is made once and
-# trusted in an NSS store under a HOME of the stand-in's (<state>/home), the store Chromium reads.
+# Runs a command with the stand-ins in place: starts the local stand-in server unless one is
+# running (standin_server.py, on 127.0.0.1; it ends with the command), points
+# http_proxy/https_proxy at it, puts stubs/bin (the cmd.exe stand-in) first on PATH and sets
+# MONO_IOMAP=all. The browser reaches the WhatsApp Web stand-in over https (the domain is HSTS
+# preloaded), so the stand-in's own CA is made once and trusted in an NSS store under a HOME of
+# the stand-in's (<state>/home), the store Chromium reads.
 # Usage: bash stubs/run.sh COMMAND [ARGS...]
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
@@ -24,7 +25,8 @@ if [ ! -f "$state/site.pem" ]; then
 fi
 
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
-  nohup python3 "$here/standin_server.py" "$port" "$state" >>"$state/server.log" 2>&1 &
+  python3 "$here/standin_server.py" "$port" "$state" >>"$state/server.log" 2>&1 &
+  server=$!
   for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.1; done
 fi
 
@@ -34,4 +36,10 @@ export HOME="$state/home"
 export http_proxy="http://127.0.0.1:$port" https_proxy="http://127.0.0.1:$port" no_proxy="localhost,127.0.0.1"
 export EVROTO_STANDIN="http://127.0.0.1:$port" EVROTO_STANDIN_STATE="$state"
 export MONO_IOMAP=all PATH="$here/bin:$PATH"
-exec "$@"
+[ -z "${server:-}" ] && exec "$@"
+# The server started here ends with the command.
+set +e
+"$@"
+rc=$?
+kill "$server" 2>/dev/null
+exit $rc
