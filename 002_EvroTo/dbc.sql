@@ -20,7 +20,7 @@ CREATE TABLE Setting (
   Delay_Seconds_Max INTEGER
 );
 INSERT INTO Setting (Delay_Seconds, Start_Time, End_Time, Country_Code, Sender_Mobile, Round_numbers, Delay_Seconds_Min, Delay_Seconds_Max)
-VALUES (0, '1899-12-30 00:00:00', '1899-12-30 23:59:00', 966, '', 0, 2, 5);
+VALUES (0, '1899-12-30 00:00:00', '1899-12-30 23:59:00', 966, '', 1, 2, 5);
 
 CREATE TABLE Status (
   Status_ID INTEGER PRIMARY KEY,

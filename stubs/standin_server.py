@@ -160,12 +160,14 @@ class Handler(http.server.BaseHTTPRequestHandler):
                 STATE["api_handed"] += [str(m.get("message_id")) for m in new]
             self.reply_json(new)
         elif name == "update_message":
+            form = self.form()
             with LOCK:
-                STATE["updated_ids"].append(self.form().get("message_id"))
+                STATE["updated_ids"].append(form.get("message_id"))
             self.reply(200, "100")
         elif name == "create_user":
+            form = self.form()
             with LOCK:
-                STATE["users"].append(self.form())
+                STATE["users"].append(form)
             self.reply(200, "100")
         elif path.startswith("/files/"):
             self.updates(path)

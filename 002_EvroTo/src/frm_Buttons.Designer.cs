@@ -106,7 +106,7 @@ public class frm_Buttons : Form
             cls_Tools.Save_Messages("no.txt", txtNo.Text);
             cls_Tools.Fill_Buttons_Variables();
             MessageBox.Show("Saved");
-            base.Dispose();
+            Close();
         }
         catch
         {

@@ -566,13 +566,10 @@ namespace WhatsAppLib {
 					var element = chatElements.Any() ? chatElements.Aggregate((e1, e2) => GetTranslateY(e1).GetValueOrDefault() > GetTranslateY(e2).GetValueOrDefault() ? e1 : e2) : null;
 					lastValidElement = element;
 					
-					// With no rows the element is null, which gives 0; that is not above the
-					// initial 0, so the loop ends with an empty result.
+					// With no rows the element is null, which gives 0.
 					long? transformYValue = GetTranslateY(element);
 					if (transformYValue == null)
 						continue;
-					if (transformYValue <= previousTransformYValue)
-						break;
 					try
 					{
                         foreach (var innerElement in chatListPanel)
@@ -582,6 +579,10 @@ namespace WhatsAppLib {
                             // span are accepted.
                             chatDictionary[GetTranslateY(innerElement).Value] = innerElement.FindElement(By.XPath("div/div/div[2]/div[1]/div[1]/span|div/div/div/div[2]/div[1]/div[1]/span")).Text;
                         }
+						// The rows in view are read first; a lowest offset not above the previous
+						// one (0 for no row or a single row) means the end of the list.
+						if (transformYValue <= previousTransformYValue)
+							break;
 						browser.JSExecutor.ExecuteScript("arguments[0].scrollIntoView(true);", lastValidElement);
 						previousTransformYValue = transformYValue.Value;
 					}

@@ -265,6 +265,7 @@ namespace WhatsAppLib
             string base64 = System.Convert.ToBase64String(bytes);
             FileInfo fileInfo = new FileInfo(attachement);
             string mime = getMimeType(fileInfo.Extension);
+            caption = caption.Replace("\n", "\\n").Replace("\r", "\\r").Replace("\"", "\\\"");
             string options = "{\"attachment\": {\"data\":\"" + base64 + "\",\"mimetype\": \"" + mime + "\",\"filename\": \"" + fileInfo.Name + "\"} ,\"caption\": \"" + caption + "\"}";
 
             return options;
@@ -463,7 +464,8 @@ namespace WhatsAppLib
         public string SendGroupMessage(string name, string text, bool caption, string attachement = null)
         {
             string options = "{}";
-            if (!string.IsNullOrEmpty(attachement)) options = generateAttachementOptions(attachement);
+            if (!string.IsNullOrEmpty(attachement)) if (caption) options = generateAttachementOptions(attachement, text);
+                                                    else options = generateAttachementOptions(attachement);
             string id = browser.Driver.ExecuteJavaScript<string>("return (await window.client.getGroupByName(arguments[0])).id._serialized", name);
 
             return (string)browser.JSExecutor.ExecuteScript("return window.client.sendMessage(arguments[0], arguments[1], arguments[2])", id, text, options);

@@ -199,7 +199,7 @@ namespace EvroTo.Tests
 
             var next = new frmMain();
             Ui.Answering(DialogResult.OK, () => next.Show());
-            Assert.Equal("~*Hi*~ [Name]", Ui.Get<TextBox>(next, "txtMsg10").Text.TrimEnd());
+            Assert.Equal("~*Hi*~ [Name]", Ui.Get<TextBox>(next, "txtMsg10").Text);
             next.Dispose();
         }
 

@@ -106,6 +106,31 @@ namespace EvroTo.Tests
         }
 
         [Fact]
+        public void A_single_chat_is_scraped_and_a_caption_with_a_break_and_quotes_goes_with_the_file_also_to_a_group()
+        {
+            StandIn.Reset("{\"chats\": [\"Ali\"]}");
+            Messenger.AddLicense("YOUR-LICENSE-KEY");
+            Assert.Equal(new[] { "Ali" }, new Messenger(@"Channel\Library").ScrapeChats());
+
+            StandIn.Reset(Account);
+            var wa = new WhatsappWrapper(@"Channel\Library");
+            wa.Setup(false);
+            try
+            {
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "list.pdf");
+                System.IO.File.WriteAllBytes(file, new byte[300]);
+                Assert.NotEqual("", wa.SendMessage("966500000002", "Line 1\n\"Line 2\"", true, file));
+                wa.SendGroupMessage("Family", "To all", true, file);
+                Assert.True(Ui.WaitFor(() => Sent().Length == 2, 10));
+                Assert.Equal(new[] { "message:966500000002:Line 1\n\"Line 2\":list.pdf", "message:1203@g.us:To all:list.pdf" }, Sent());
+            }
+            finally
+            {
+                wa.Discard();
+            }
+        }
+
+        [Fact]
         public void CheckNumbers_raises_NumberChecked_for_each_number()
         {
             StandIn.Reset(Account);

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using EvroTo.App_Code;
@@ -83,7 +84,7 @@ namespace EvroTo.Tests
             dg.CurrentCell = dg.Rows[1].Cells["Col_mobile_number"];
             Ui.Call(main, "DG_CellContentClick", dg, new DataGridViewCellEventArgs(dg.Columns["Col_Del"].Index, 1));
             Assert.Empty(TestDb.Column("select Processing_ID from Processing where Processing_ID = " + second));
-            Assert.Equal(2, dg.Rows.Count);
+            Assert.Equal(new[] { first, third }, dg.Rows.Cast<DataGridViewRow>().Select(r => Cls_Nullable.Int_Value(r.Cells["Col_Processing_ID"].Value)));
 
             Ui.Answering(DialogResult.Yes, () => Ui.Click(main, "toolStripMenuItemActivateFaild_Click"));
             Assert.Equal("2", TestDb.Column("select Status_ID from Processing where Processing_ID = " + third)[0]);

@@ -52,12 +52,14 @@ namespace EvroTo.Tests
         public void Start_sends_the_built_messages_with_buttons_and_saves_each_result()
         {
             var main = ShowMain("\"966500000001\", \"966500000002\"");
-            var buttons = new frm_Buttons();
-            buttons.Show();
-            Ui.Get<CheckBox>(buttons, "chkCall").Checked = true;
-            Ui.Get<TextBox>(buttons, "txtCallText").Text = "Call us";
-            Ui.Get<TextBox>(buttons, "txtCallNumber").Text = "+966500000100";
-            Ui.Answering(DialogResult.OK, () => Ui.Click(buttons, "btnSave_Click"));
+            Ui.InDialog<frm_Buttons>(() => Ui.Click(main, "btnButtons_Click"), buttons =>
+            {
+                Ui.Get<CheckBox>(buttons, "chkCall").Checked = true;
+                Ui.Get<TextBox>(buttons, "txtCallText").Text = "Call us";
+                Ui.Get<TextBox>(buttons, "txtCallNumber").Text = "+966500000100";
+                Ui.Answering(DialogResult.OK, () => Ui.Click(buttons, "btnSave_Click"));
+            });
+            Assert.True(main.Enabled, "the main window stayed disabled after the buttons were saved");
 
             TestDb.Pending("0500000001", "Ali");
             TestDb.Pending("966500000002", "Sara");
@@ -135,7 +137,7 @@ namespace EvroTo.Tests
         public void Round_cap_stops_at_the_count_waits_and_starts_again_on_the_next_channel()
         {
             const string second = "966522222222";
-            var main = ShowMain("\"966500000001\", \"966500000002\", \"966500000003\", \"966500000004\"", "Sender_Mobile = '" + Sender + "', Round_numbers = 1");
+            var main = ShowMain("\"966500000001\", \"966500000002\", \"966500000003\", \"966500000004\"");
             string channels = EvroTo.App_Code.cls_Tools.Get_Channel_path();
             foreach (string dir in Directory.GetDirectories(channels).Where(d => Path.GetFileName(d) != Sender))
                 Directory.Delete(dir, true);
@@ -160,8 +162,7 @@ namespace EvroTo.Tests
                 Assert.InRange(Ui.Get<int>(main, "Waiting_Sec"), 50, 60);
                 typeof(frmMain).GetField("Waiting_Sec", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, 2);
                 Assert.True(Ui.WaitFor(() => !Ui.Get<bool>(main, "Ch_Round"), 30), "the wait did not end");
-                // The round goes on with the rows still pending (one in flight when the browser was
-                // closed for the swap ends as failed), through the second channel's profile.
+                // The round goes on with the rows still pending, through the second channel's profile.
                 Assert.True(Ui.WaitFor(() => Sent().Any(m => m.StartsWith("966500000004:")), 120), "the second round did not send the rest");
                 Assert.True(Directory.Exists(Path.Combine(channels, second, "Default")));
             }
@@ -172,6 +173,10 @@ namespace EvroTo.Tests
             Assert.True(Ui.WaitFor(() => !Ui.Get<Messenger>(main, "messenger").IsStarted && Ui.Get<Button>(main, "btnStart").Enabled, 60));
             Ui.WaitFor(() => false, 1);
             Assert.Empty(TestDb.Column("select Processing_ID from Processing where Status_ID = 2"));
+            // Every number got its message once, and each result was saved once.
+            Assert.Equal(new[] { "966500000001", "966500000002", "966500000003", "966500000004" }, Sent().Select(m => m.Split(':')[0]).OrderBy(m => m));
+            string[] saved = TestDb.Column("select mobile_number from Transactions");
+            Assert.Equal(saved.Distinct().Count(), saved.Length);
             main.Dispose();
         }
 
@@ -193,16 +198,22 @@ namespace EvroTo.Tests
             Ui.Call(form, "DG_CellContentClick", dg, new DataGridViewCellEventArgs(3, work));
             Assert.True(Directory.Exists(Path.Combine(channels, "Work", "Default")), "the channel's browser profile was not used");
 
-            Ui.Answering(DialogResult.Yes, () => Ui.Click(form, "btnDefault_Click"));
-            Assert.True(form.IsDisposed);
-            Assert.True(form.Reload_Channel);
+            form.Dispose();
+
+            Ui.InDialog<frmChannels>(() => Ui.Click(main, "btnChannels_Click"), dialog =>
+            {
+                dg = Ui.Get<DataGridView>(dialog, "DG");
+                dg.CurrentCell = dg.Rows[work].Cells[0];
+                Ui.Answering(DialogResult.Yes, () => Ui.Click(dialog, "btnDefault_Click"));
+            });
+            Assert.True(main.Enabled, "the main window stayed disabled after the channel was set as default");
             Assert.Equal("Work", new cls_Setting().get_data(null).Sender_Mobile);
+            Assert.Contains("Channel: Work", main.Text);
 
             Ui.Answering(DialogResult.Yes, () => Ui.Click(main, "btnReload_Click"));
             Messenger messenger = cls_Glb_Varibales.messenger;
             Assert.EndsWith("Work", messenger.ProfilePath);
             Assert.StartsWith("https://web.whatsapp.com", messenger.whatsapp.browser.Driver.Url);
-            Assert.Contains("Channel: Work", main.Text);
 
             var again = new frmChannels();
             again.Show();

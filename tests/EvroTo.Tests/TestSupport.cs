@@ -130,6 +130,33 @@ namespace EvroTo.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Runs open, which shows a dialog of type T with ShowDialog, and runs act on that dialog
+        /// once it is shown.
+        /// </summary>
+        public static void InDialog<T>(Action open, Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                act(dialog);
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
         private static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control c in parent.Controls)

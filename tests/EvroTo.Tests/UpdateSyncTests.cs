@@ -98,10 +98,12 @@ namespace EvroTo.Tests
         {
             Directory.CreateDirectory(Updates);
             File.WriteAllBytes(Path.Combine(Updates, "pic.png"), new byte[] { 137, 80, 78, 71 });
-            var main = SendTests.ShowMain("\"966500000001\", \"966500000002\"");
+            var main = SendTests.ShowMain("\"966500000001\", \"966500000002\"", "Sender_Mobile = '" + SendTests.Sender + "', Auto_Sync = 1");
             StandIn.Merge("{\"api_queue\": [{\"message_id\": \"11\", \"message\": \"Hello from the API\", \"phone\": [{\"Phone_number\": \"966500000001\"}], \"image\": []}," +
                 "{\"message_id\": \"12\", \"message\": \"With a picture\", \"phone\": [{\"Phone_number\": \"966500000002\"}], \"image\": [{\"image\": \"http://api-server.example/files/pic.png\"}]}]}");
-            Ui.Answering(DialogResult.Yes, () => Ui.Click(main, "cmdSync_Click"));
+            // With Auto sync on, the main window's timer offers the switch; the minute is cut short.
+            Ui.Get<Timer>(main, "timerAutoSync").Interval = 200;
+            Ui.Answering(DialogResult.Yes, () => Ui.WaitFor(() => main.IsDisposed, 10));
             Assert.True(main.IsDisposed);
             var sync = Application.OpenForms.OfType<FrmSync>().Single();
 

@@ -194,7 +194,7 @@ namespace EvroTo
                     Log(ex.Message);
                 }
                 busy = false;
-            }, TaskScheduler.FromCurrentSynchronizationContext());
+            }, System.Threading.CancellationToken.None, TaskContinuationOptions.HideScheduler, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void FrmSync_FormClosed(object sender, FormClosedEventArgs e)

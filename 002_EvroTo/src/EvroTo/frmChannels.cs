@@ -4,7 +4,7 @@
  * default is the folder whose name equals cls_Glb_Varibales.Sender_Mobile. Adding creates a
  * folder, and the delete column removes one after confirmation. Both changes reload the grid by
  * rereading the disk. The open column starts a Messenger on the chosen folder. Setting a default,
- * or confirming a reload, sets the public Reload_Channel flag and disposes the form, so the code
+ * or confirming a reload, sets the public Reload_Channel flag and closes the form, so the code
  * that showed the form can read the flag afterwards.
  */
 using System;
@@ -39,7 +39,7 @@ namespace EvroTo
         private DataGridViewImageColumn Col_Del;
         private cls_Setting sett = new cls_Setting();
         /// <summary>
-        /// Becomes true only just before the form disposes itself after a default change or a
+        /// Becomes true only just before the form closes itself after a default change or a
         /// confirmed reload. Any other way of closing leaves it false.
         /// </summary>
         public bool Reload_Channel = false;
@@ -195,9 +195,9 @@ namespace EvroTo
                     cls_Glb_Varibales.Sender_Mobile = Visible_Name;
                     Reload_Channel = true;
                     cls_Tools.Close_Chrome();
-                    // Dispose closes and releases this form after cls_Tools.Close_Chrome has run.
+                    // Close ends the dialog after cls_Tools.Close_Chrome has run.
                     // btnOpen_Click follows the same order.
-                    Dispose();
+                    Close();
                 }
             }
         }
@@ -216,7 +216,7 @@ namespace EvroTo
             {
                 Reload_Channel = true;
                 cls_Tools.Close_Chrome();
-                Dispose();
+                Close();
             }
         }
         /// <summary>

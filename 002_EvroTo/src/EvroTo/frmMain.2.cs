@@ -112,7 +112,6 @@ namespace EvroTo
                     if (processedMessages.Any())
                     {
                         SaveAndRefresh(processedMessages);
-                        processedMessages.Clear();
                     }
                 });
             }
@@ -202,7 +201,6 @@ namespace EvroTo
             if (processedMessages.Count == sett.Round_numbers)
             {
                 SaveAndRefresh(processedMessages);
-                processedMessages.Clear();
             }
         }
         /// <summary>
@@ -211,8 +209,12 @@ namespace EvroTo
         /// </summary>
         private void SaveAndRefresh(List<Message> Procmessages)
         {
-            if (Procmessages.Count < 1) return;
-            transcls.Save_Transaction(transcls, Procmessages, DG, chkCaption.Checked);
+            // The messages are taken out of the shared list before saving, so a second caller
+            // does not save them again.
+            List<Message> taken = Procmessages.ToList();
+            Procmessages.Clear();
+            if (taken.Count < 1) return;
+            transcls.Save_Transaction(transcls, taken, DG, chkCaption.Checked);
             Set_Summary();
         }
         /// <summary>
@@ -525,14 +527,15 @@ namespace EvroTo
 
         private void DG_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The delete icon column acts as a per-row delete. The current row leaves the grid only
-            // when proc.Delete reports that it was removed from the store.
+            // The delete icon column acts as a per-row delete. The grid is reloaded from the store
+            // only when proc.Delete reports that the row was removed there.
             if (e.ColumnIndex == Col_Del.Index)
             {
                 int ProcessingID = Cls_Nullable.Int_Value(DG.CurrentRow.Cells["Col_Processing_ID"].Value);
                 if (proc.Delete(ProcessingID, null))
                 {
-                    DG.Rows.RemoveAt(DG.CurrentRow.Index);
+                    DG.DataSource = proc.get_All(null);
+                    proc.Set_Grid_Cell_Colers(DG);
                     lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
                 }
             }

@@ -239,6 +239,7 @@ namespace EvroTo
             this.timerRestarting = new System.Windows.Forms.Timer(this.components);
             this.timerNonStop = new System.Windows.Forms.Timer(this.components);
             this.timerUpgrad = new System.Windows.Forms.Timer(this.components);
+            this.timerAutoSync = new System.Windows.Forms.Timer(this.components);
             this.MenuTools = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.MnuSetting = new System.Windows.Forms.ToolStripMenuItem();
             this.MnuGroups = new System.Windows.Forms.ToolStripMenuItem();
@@ -3144,6 +3145,12 @@ namespace EvroTo
             this.timerUpgrad.Enabled = true;
             this.timerUpgrad.Interval = 3600000;
             this.timerUpgrad.Tick += new System.EventHandler(this.timerUpgrad_Tick);
+            // 
+            // timerAutoSync
+            // 
+            this.timerAutoSync.Enabled = true;
+            this.timerAutoSync.Interval = 60000;
+            this.timerAutoSync.Tick += new System.EventHandler(this.timerAutoSync_Tick);
             // 
             // MenuTools
             // 

@@ -163,6 +163,7 @@ namespace EvroTo
         private CheckBox chkNonStop;
         private System.Windows.Forms.Timer timerNonStop;
         private System.Windows.Forms.Timer timerUpgrad;
+        private System.Windows.Forms.Timer timerAutoSync;
         private TabControl tabcontrolMsg;
         private TabPage tabPage01;
         private TabPage tabPage02;
@@ -458,8 +459,10 @@ namespace EvroTo
                             {
                                 cls_Glb_Varibales.Sender_Mobile = Sender;
 
-                                // Closes the browser before the new channel is set up for the
-                                // chosen sender.
+                                // Waits until the messenger has stopped, so the message in flight
+                                // is not failed, then closes the browser before the new channel is
+                                // set up for the chosen sender.
+                                while (messenger.IsStarted) Thread.Sleep(100);
                                 cls_Tools.Close_Chrome();
 
                                 Channel_Intialize(cls_Glb_Varibales.Sender_Mobile);
@@ -823,7 +826,6 @@ namespace EvroTo
                 if (processedMessages.Any())
                 {
                     SaveAndRefresh(processedMessages);
-                    processedMessages.Clear();
                 }
             });
         }
@@ -846,7 +848,6 @@ namespace EvroTo
                     if (processedMessages.Any())
                     {
                         SaveAndRefresh(processedMessages);
-                        processedMessages.Clear();
                     }
                 });                  
         }

@@ -593,6 +593,9 @@ namespace EvroTo.App_Code
                 msg = File.ReadAllText(path);
             else
                 File.Create(path).Close();
+            // Save_Messages ends the text with one line break, which is not part of the text.
+            if (msg.EndsWith(Environment.NewLine))
+                msg = msg.Substring(0, msg.Length - Environment.NewLine.Length);
             return msg;
 
         }
@@ -616,8 +619,8 @@ namespace EvroTo.App_Code
             string path = Get_Message_Folder_path() + "\\" + filename;
             if (!File.Exists(path))
                 File.Create(path).Close();
-            // The writer overwrites the file, and WriteLine adds a trailing line break, so readers
-            // such as Fill_Buttons_Variables trim the text after reading it.
+            // The writer overwrites the file, and WriteLine adds a trailing line break, which
+            // Get_Message_text drops when the text is read.
             TextWriter tw = new StreamWriter(path);
             tw.WriteLine(msg);
             tw.Close();
