@@ -534,9 +534,7 @@ namespace EvroTo
                 int ProcessingID = Cls_Nullable.Int_Value(DG.CurrentRow.Cells["Col_Processing_ID"].Value);
                 if (proc.Delete(ProcessingID, null))
                 {
-                    DG.DataSource = proc.get_All(null);
-                    proc.Set_Grid_Cell_Colers(DG);
-                    lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                    Set_DataGrid();
                 }
             }
         }
