@@ -11,8 +11,10 @@ which answers by host:
                       update_message and create_user are recorded.
   web.whatsapp.com    the WhatsApp Web stand-in page (whatsapp_web.html), which records what it
                       sends here. The browser asks for it over https (the domain is HSTS
-                      preloaded), so CONNECT tunnels to whatsapp.com are answered with TLS under
-                      the stand-in's own certificate.
+                      preloaded).
+CONNECT tunnels (https) to whatsapp.com, updates.example and api-server.example are answered with
+TLS under the stand-in's own certificate. Each request to updates.example and api-server.example is
+noted in the state's "requests" as scheme://host/path, so a try sees how it was fetched.
 Requests addressed to the server itself (Host 127.0.0.1) are the control API for tries and tests:
   GET /state, POST /state (merge JSON), POST /reset (fresh state, then merge JSON).
 """
@@ -36,6 +38,7 @@ def fresh_state():
         "contacts": [],     # [{"name", "mobile"}]
         "groups": [],       # [{"name", "participants": [mobile, ...]}]
         "chats": [],        # names in the chat list, top first
+        "archived": False,  # the chat list begins with the "Archived" row
         "incoming": [],     # [{"id", "from", "text", "time"}] messages customers sent; the page
                             # flags them "answered" and "reported"
         "sent": [],         # what the page sent: {"id", "kind", "to", "text", "file", ...}
@@ -44,6 +47,7 @@ def fresh_state():
         "api_error": None,  # when set, get_new_message answers this code instead
         "updated_ids": [],  # message_ids reported through update_message
         "users": [],        # create_user calls
+        "requests": [],     # scheme://host/path of each request to updates.example and api-server.example
     }
 
 
@@ -85,7 +89,7 @@ class Handler(http.server.BaseHTTPRequestHandler):
 
     def do_CONNECT(self):
         host = self.path.split(":")[0].lower()
-        if not host.endswith("whatsapp.com"):
+        if not (host.endswith("whatsapp.com") or host in ("updates.example", "api-server.example")):
             self.send_error(502)
             return
         self.send_response(200, "Connection Established")
@@ -111,6 +115,9 @@ class Handler(http.server.BaseHTTPRequestHandler):
         url = urllib.parse.urlsplit(self.path)
         path, query = url.path, {k: v[0] for k, v in urllib.parse.parse_qs(url.query).items()}
         host = self.host()
+        if host in ("updates.example", "api-server.example"):
+            with LOCK:
+                STATE["requests"].append(("https://" if self.tls_host else "http://") + host + path)
         if host in ("127.0.0.1", "localhost"):
             self.control(path)
         elif host == "www.google.com":

@@ -11,26 +11,26 @@ namespace SolteNix
         private static string licenseKey = null;
         private static string apiLicenseKey = "YOUR_API_LICENSE_KEY";
         private static WebClient wc = new WebClient();
-        public static string evrotoURL = "http://updates.example/files/versions/EvroTo.zip";
-        public static string evrotoVersionURL = "http://updates.example/files/versions/EvroTo_Version.html";
+        public static string evrotoURL = "https://updates.example/files/versions/EvroTo.zip";
+        public static string evrotoVersionURL = "https://updates.example/files/versions/EvroTo_Version.html";
         public static string evrotoFile = "EvroTo.zip";
 
-        public static string evrotoAPIURL = "http://updates.example/files/versions/EvroTo_API.zip";
-        public static string evrotoAPIVersionURL = "http://updates.example/files/versions/EvroTo_API_Version.html";
+        public static string evrotoAPIURL = "https://updates.example/files/versions/EvroTo_API.zip";
+        public static string evrotoAPIVersionURL = "https://updates.example/files/versions/EvroTo_API_Version.html";
         public static string evrotoAPIFile = "EvroTo_API.zip";
 
-        public static string evrotoExpressURL = "http://updates.example/files/versions/EvroTo_Express.zip";
-        public static string evrotoExpressVersionURL = "http://updates.example/files/versions/EvroTo_Express_Version.html";
+        public static string evrotoExpressURL = "https://updates.example/files/versions/EvroTo_Express.zip";
+        public static string evrotoExpressVersionURL = "https://updates.example/files/versions/EvroTo_Express_Version.html";
         public static string evrotoExpressFile = "EvroTo_Express.zip";
         public static string evrotoEXEFile = "EvroTo.exe";
 
-        public static string gatewayURL = "http://updates.example/files/versions/Gateway_Server.zip";
-        public static string gatewayVersionURL = "http://updates.example/files/versions/Gateway_Server_Version.html";
+        public static string gatewayURL = "https://updates.example/files/versions/Gateway_Server.zip";
+        public static string gatewayVersionURL = "https://updates.example/files/versions/Gateway_Server_Version.html";
         public static string gatewayFile = "Gateway_Server.zip";
         public static string gatewayEXEFile = "Gateway_Server.exe";
 
-        public static string gatewaySolutionURL = "http://updates.example/files/versions/Gateway_Solution.zip";
-        public static string gatewaySolutionVersionURL = "http://updates.example/files/versions/Gateway_Solution_Version.html";
+        public static string gatewaySolutionURL = "https://updates.example/files/versions/Gateway_Solution.zip";
+        public static string gatewaySolutionVersionURL = "https://updates.example/files/versions/Gateway_Solution_Version.html";
         public static string gatewaySolutionFile = "Gateway_Solution.zip";
         public static string gatewaySolutionEXEFile = "Gateway_Solution.exe";
 
@@ -78,6 +78,7 @@ namespace SolteNix
             if (System.IO.File.Exists(NewFile))
                 System.IO.File.Delete(NewFile);
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+            wc.DownloadProgressChanged -= wc_DownloadProgressChanged;
             wc.DownloadProgressChanged += wc_DownloadProgressChanged;
             wc.DownloadFile(url, NewFile);
 

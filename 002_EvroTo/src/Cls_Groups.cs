@@ -143,6 +143,7 @@ public class cls_Groups
         }
         catch (Exception ex)
         {
+            cls_Tools.AddToErrorTXTFile(ex.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name);
             _rs = false;
         }
         finally

@@ -458,7 +458,7 @@ public class Cls_Nullable
         if (item.IsNull)
             return SqlByte.Null;
         else
-            return Convert.ToByte(item);
+            return item.Value;
     }
 
     /// <summary>

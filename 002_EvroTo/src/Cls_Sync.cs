@@ -38,48 +38,46 @@ public class Cls_Sync
 
     public static string Create_User(string username, string password, string phone, string name)
     {
-        WebRequest webRequest = WebRequest.Create("http://api-server.example/api/create_user?");
+        WebRequest webRequest = WebRequest.Create("https://api-server.example/api/create_user?");
         webRequest.Method = "POST";
         webRequest.ContentType = "application/x-www-form-urlencoded";
         string postData = "user_name=" + Enc(username) + "&password=" + Enc(password) + "&phone=" + Enc(phone) + "&name=" + Enc(name);
         webRequest.ContentLength = postData.Length;
 
-        StreamWriter requestWriter = new StreamWriter(webRequest.GetRequestStream(), System.Text.Encoding.ASCII);
-        requestWriter.Write(postData);
-        requestWriter.Close();
+        using (StreamWriter requestWriter = new StreamWriter(webRequest.GetRequestStream(), System.Text.Encoding.ASCII))
+            requestWriter.Write(postData);
 
         string responseData = null;
 
-        StreamReader responseReader = new StreamReader(webRequest.GetResponse().GetResponseStream());
-        responseData = responseReader.ReadToEnd();
-        responseReader.Close();
+        using (WebResponse response = webRequest.GetResponse())
+        using (StreamReader responseReader = new StreamReader(response.GetResponseStream()))
+            responseData = responseReader.ReadToEnd();
         return responseData;
     }
 
     public static string Update_Message(string username, string password, string pcCode, string msg_id)
     {
-        WebRequest webRequest = WebRequest.Create("http://api-server.example/api/update_message?");
+        WebRequest webRequest = WebRequest.Create("https://api-server.example/api/update_message?");
         webRequest.Method = "POST";
         webRequest.ContentType = "application/x-www-form-urlencoded";
         string postData = "user_name=" + Enc(username) + "&password=" + Enc(password) + "&pc_code=" + Enc(pcCode) + "&message_id=" + Enc(msg_id);
         webRequest.ContentLength = postData.Length;
 
-        StreamWriter requestWriter = new StreamWriter(webRequest.GetRequestStream(), System.Text.Encoding.ASCII);
-        requestWriter.Write(postData);
-        requestWriter.Close();
+        using (StreamWriter requestWriter = new StreamWriter(webRequest.GetRequestStream(), System.Text.Encoding.ASCII))
+            requestWriter.Write(postData);
 
         string responseData = null;
 
-        StreamReader responseReader = new StreamReader(webRequest.GetResponse().GetResponseStream());
-        responseData = responseReader.ReadToEnd();
-        responseReader.Close();
+        using (WebResponse response = webRequest.GetResponse())
+        using (StreamReader responseReader = new StreamReader(response.GetResponseStream()))
+            responseData = responseReader.ReadToEnd();
         return responseData;
     }
 
     public static string Get_Messages_Get(string username, string password, string pcCode)
     {
         string resultvalue = "";
-        string Url = "http://api-server.example/api/get_new_message?user_name=" + Enc(username) + "&password=" + Enc(password) + "&pc_code=" + Enc(pcCode);
+        string Url = "https://api-server.example/api/get_new_message?user_name=" + Enc(username) + "&password=" + Enc(password) + "&pc_code=" + Enc(pcCode);
         HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
         request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
         using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())

@@ -34,13 +34,14 @@ public class Cls_Whatsapp
 
             messenger.SendTimeout = 5;
             messenger.SentWait = 2;
-            messenger.StartSendingMessagesAsync(m);
+            messenger.StartSendingMessagesAsync(m).Wait();
 
             return m.Status.ToString();
 
         }
         catch (Exception ex)
         {
+            cls_Tools.AddToErrorTXTFile(ex.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name);
             return "Failed";
         }
 
@@ -65,7 +66,7 @@ public class Cls_Whatsapp
 
             messenger.SendTimeout = 5;
             messenger.SentWait = 2;
-            messenger.StartSendingMessagesAsync(first_message);
+            messenger.StartSendingMessagesAsync(first_message).Wait();
 
         
 
@@ -73,6 +74,7 @@ public class Cls_Whatsapp
         }
         catch (Exception ex)
         {
+            cls_Tools.AddToErrorTXTFile(ex.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name);
             return "Failed";
         }
     }
@@ -98,7 +100,7 @@ public class Cls_Whatsapp
                    messages.Add(new Message(number, "", Pdfattachement, false, null));
                     messenger.SendTimeout = 10;
                     messenger.SentWait = 2;
-                    messenger.StartSendingMessagesAsync(messages.ToArray());
+                    messenger.StartSendingMessagesAsync(messages.ToArray()).Wait();
 
 
 
@@ -112,7 +114,7 @@ public class Cls_Whatsapp
 
                 messenger.SendTimeout = 5;
                 messenger.SentWait = 2;
-                messenger.StartSendingMessagesAsync(first_message);
+                messenger.StartSendingMessagesAsync(first_message).Wait();
 
 
 
@@ -140,7 +142,7 @@ public class Cls_Whatsapp
 
             messenger.SendTimeout =5;
             messenger.SentWait = sendwait;
-            messenger.StartSendingMessagesAsync(messages.ToArray());
+            messenger.StartSendingMessagesAsync(messages.ToArray()).Wait();
 
 
 
@@ -151,6 +153,7 @@ public class Cls_Whatsapp
         }
         catch (Exception ex)
         {
+            cls_Tools.AddToErrorTXTFile(ex.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name);
             return "Failed";
         }
 

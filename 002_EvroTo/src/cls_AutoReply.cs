@@ -446,7 +446,7 @@ public class cls_AutoReply
             // A new record is created only to call the column probe.
             cls_AutoReply oRec = new cls_AutoReply();
 
-            if( oRec.Is_New_Autreply_DB(null) == true )
+            if( oRec.Is_New_Autreply_DB(trans) == true )
             {
                 // bool.ToString gives True or False, which Access SQL reads as boolean literals;
                 // with Is_API true the query ends in where Is_API = True.

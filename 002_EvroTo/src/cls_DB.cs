@@ -244,7 +244,7 @@ public class cls_DB
         adp.Dispose();
         COMBO.Items.Clear();
         COMBO.DataSource = dt;
-        COMBO.DisplayMember = "Name1";
+        COMBO.DisplayMember = WithName ? "Name1" : ColDis;
         COMBO.ValueMember = ColV;
     }
     /// <summary>

@@ -119,8 +119,9 @@ public class cls_Transaction
             _rowsAffected = cmd.ExecuteNonQuery();
             rslt = true;
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            EvroTo.App_Code.cls_Tools.AddToErrorTXTFile(ex.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name);
             rslt = false;
         }
         finally
@@ -196,7 +197,10 @@ public class cls_Transaction
                 // On failure the log row and status change are undone; the grid was not changed,
                 // because it is updated only when rslt is true.
                 if (!rslt)
+                {
                     trnsctn.Rollback();
+                    trnsctn.Dispose();
+                }
                 else
                 {
                     trnsctn.Commit();
@@ -274,7 +278,10 @@ public class cls_Transaction
                 }
 
                 if (!rslt)
+                {
                     trnsctn.Rollback();
+                    trnsctn.Dispose();
+                }
                 else
                 {
                     trnsctn.Commit();

@@ -111,7 +111,8 @@ public class cls_Users
     
 
         DataTable dt = new DataTable(); dt = cls_DB.Get_Ole_DataTable(sqlstr, trans);
-        if (dt.Rows.Count > 0)
+        // MAX over an empty table gives one row holding null; that starts the numbering at 1.
+        if (dt.Rows.Count > 0 && dt.Rows[0]["NewNO"] != DBNull.Value)
         {
             res = Cls_Nullable.Int_DBValue(dt.Rows[0]["NewNO"]);
 
@@ -156,6 +157,7 @@ public class cls_Users
         }
         catch (Exception ex)
         {
+            EvroTo.App_Code.cls_Tools.AddToErrorTXTFile(ex.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name);
             Res = false;
         }
         finally

@@ -108,8 +108,10 @@ public class frm_Buttons : Form
             MessageBox.Show("Saved");
             Close();
         }
-        catch
+        catch (Exception ex)
         {
+            MessageBox.Show(ex.Message);
+            cls_Tools.AddToErrorTXTFile(ex.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name);
         }
     }
 

@@ -465,13 +465,13 @@ namespace WhatsAppLib {
                     }
 					
 					// Extensions compare case-insensitively. Media with text uses the photo
-					// caption box; every other case looks up the file caption box even when there
-					// is no text, so a missing box ends as Failed.
+					// caption box and media without text needs no box; other files look up the
+					// file caption box even when there is no text, so a missing box ends as Failed.
 					if (photoAndMovieExtention.Contains(extension, StringComparer.OrdinalIgnoreCase) && !string.IsNullOrEmpty(message.Text)) {
 						var photoCaptionTextBox = browser.Find(By.XPath(XPATH_PHOTO_CAPTION_TEXTBOX), null, 300, false);
 						browser.SetText(photoCaptionTextBox, message.Text);
 					}
-					else {
+					else if (!photoAndMovieExtention.Contains(extension, StringComparer.OrdinalIgnoreCase)) {
 
 						var fileCaptionTextBox = browser.Find(By.XPath(XPATH_FILE_CAPTION_TEXTBOX), null, 300, false);
 						if(!string.IsNullOrEmpty(message.Text))
@@ -577,7 +577,15 @@ namespace WhatsAppLib {
                             // Keying by offset means rows seen again after scrolling overwrite
                             // their entry instead of duplicating it; two XPath shapes for the name
                             // span are accepted.
-                            chatDictionary[GetTranslateY(innerElement).Value] = innerElement.FindElement(By.XPath("div/div/div[2]/div[1]/div[1]/span|div/div/div/div[2]/div[1]/div[1]/span")).Text;
+                            // A row of another shape, or one whose offset cannot be read, is
+                            // skipped, so the pass still scrolls on.
+                            try
+                            {
+                                chatDictionary[GetTranslateY(innerElement).Value] = innerElement.FindElement(By.XPath("div/div/div[2]/div[1]/div[1]/span|div/div/div/div[2]/div[1]/div[1]/span")).Text;
+                            }
+                            catch (Exception)
+                            {
+                            }
                         }
 						// The rows in view are read first; a lowest offset not above the previous
 						// one (0 for no row or a single row) means the end of the list.
@@ -598,9 +606,9 @@ namespace WhatsAppLib {
 		}
 		long? GetTranslateY(IWebElement element) {
 			try {
-				// m42 of the computed transform matrix is its Y translation; a null element gives
-				// 0 and any exception gives null.
-				return (element == null ? 0 : (long)browser.JSExecutor.ExecuteScript("return new DOMMatrixReadOnly(window.getComputedStyle(arguments[0]).transform).m42", element));
+				// m42 of the computed transform matrix is its Y translation, rounded to whole
+				// pixels; a null element gives 0 and any exception gives null.
+				return (element == null ? 0 : Convert.ToInt64(browser.JSExecutor.ExecuteScript("return new DOMMatrixReadOnly(window.getComputedStyle(arguments[0]).transform).m42", element)));
 			}
 			catch (Exception) {
 				return null;

@@ -13,8 +13,8 @@ namespace WhatsAppLib {
         }
 
         public string serialize() {
-            // Mode appears as its enum name; keyword is inserted as given.
-            return $"{{\"mode\": \"{Mode}\", \"keyword\": \"{Keyword}\"}}";
+            // Mode appears as its enum name; keyword is written as a JSON string, escaped.
+            return $"{{\"mode\": \"{Mode}\", \"keyword\": {Newtonsoft.Json.JsonConvert.ToString(Keyword)}}}";
         }
     }
 }

@@ -132,6 +132,7 @@ namespace WhatsAppLib
 
             // Login process
             var t = browser.Find(By.Id(ID_SIDEBAR), null, LoginTimeout, true);
+            IsLoggedIn = true;
 
             // Injected after the sidebar wait so the script lands in the fully loaded client page
             // rather than the login screen.
@@ -302,7 +303,7 @@ namespace WhatsAppLib
             {
                 if (ex.Message.Contains("r.findImpl"))
                 {
-                    OpenChatConversation(id);
+                    OpenChatConversation(mobile);
                     return (string)browser.JSExecutor.ExecuteScript("return window.client.sendMessage(arguments[0], arguments[1], arguments[2], arguments[3])", id, text, options, quotedMessageId);
                 }
                 else
@@ -333,7 +334,7 @@ namespace WhatsAppLib
             {
                 if (ex.Message.Contains("r.findImpl"))
                 {
-                    OpenChatConversation(id);
+                    OpenChatConversation(mobile);
                     return (string)browser.JSExecutor.ExecuteScript("return window.client.sendMessage(arguments[0], arguments[1], arguments[2], arguments[3])", id, text, options, quotedMessageId);
                 }
                 else
@@ -348,7 +349,7 @@ namespace WhatsAppLib
         public string SendMessage(bool OpenChatOnly, string mobile, int delaysec)
         {
             string id = formatMobile(mobile);
-            OpenChatConversation(id, delaysec);
+            OpenChatConversation(mobile, delaysec);
             return "";
         }
 
@@ -382,7 +383,7 @@ namespace WhatsAppLib
 
         /// <summary>
         /// Navigates the whole page, which reloads the client, so the helper module has to be
-        /// injected again. delaysec goes to Thread.Sleep, which counts milliseconds.
+        /// injected again. It then waits delaysec seconds.
         /// </summary>
         public bool OpenChatConversation(string mobile, int delaysec)
         {
@@ -393,7 +394,7 @@ namespace WhatsAppLib
                 var wt = new WebDriverWait(browser.Driver, TimeSpan.FromMinutes(10));
 
                 wt.Until(ExpectedConditions.ElementIsVisible(By.CssSelector("span[data-icon='menu']")));
-                Thread.Sleep(delaysec);
+                Thread.Sleep(delaysec * 1000);
                 browser.InjectModuleRaid();
                 flag = true;
             }

@@ -26,6 +26,26 @@ namespace EvroTo.Tests
         }
 
         [Fact]
+        public void A_combo_shows_the_display_column_with_or_without_the_value_and_a_byte_converts()
+        {
+            TestDb.Fresh();
+            cls_DB.ExcuteSqlStatement("insert into Groups (Group_Name) values ('Friends')", null);
+            using (var form = new Form())
+            {
+                ComboBox plain = new ComboBox(), named = new ComboBox();
+                form.Controls.Add(plain);
+                form.Controls.Add(named);
+                form.Show();
+                cls_DB.FILLCOMBOBOX("Groups", "Group_ID", "Group_Name", plain, null, false, null);
+                cls_DB.FILLCOMBOBOX("Groups", "Group_ID", "Group_Name", named, null, true, null);
+                Assert.Equal("Friends", plain.GetItemText(plain.Items[0]));
+                Assert.Equal("1 - Friends", named.GetItemText(named.Items[0]));
+            }
+            Assert.Equal((byte)5, Cls_Nullable.Byte_SqlValue(new System.Data.SqlTypes.SqlByte(5)).Value);
+            Assert.True(Cls_Nullable.Byte_SqlValue(System.Data.SqlTypes.SqlByte.Null).IsNull);
+        }
+
+        [Fact]
         public void Parameters_bind_in_the_order_they_were_added()
         {
             TestDb.Fresh();

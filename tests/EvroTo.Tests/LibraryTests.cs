@@ -44,6 +44,12 @@ namespace EvroTo.Tests
             StandIn.Reset("{\"chats\": [\"Ali\", \"Sara\", \"Omar\"]}");
             Messenger.AddLicense("YOUR-LICENSE-KEY");
             Assert.Equal(new[] { "Ali", "Sara", "Omar" }, new Messenger(@"Channel\Library").ScrapeChats());
+
+            // The "Archived" row at the top holds no chat name; it is passed over.
+            StandIn.Reset("{\"chats\": [\"Ali\", \"Sara\"], \"archived\": true}");
+            var scrape = System.Threading.Tasks.Task.Run(() => new Messenger(@"Channel\Library").ScrapeChats());
+            Assert.True(scrape.Wait(TimeSpan.FromMinutes(1)), "the scrape did not end");
+            Assert.Equal(new[] { "Ali", "Sara" }, scrape.Result);
         }
 
         private const string Account = "{\"registered\": [\"966500000001\", \"966500000002\"], \"business\": [\"966500000002\"]," +
@@ -60,6 +66,7 @@ namespace EvroTo.Tests
             wa.Setup(false);
             try
             {
+                Assert.True(wa.IsLoggedIn);
                 Assert.True(wa.IsWhatsappNumber("966500000001"));
                 Assert.False(wa.IsWhatsappNumber("966500000009"));
                 var info = wa.getBulkPhoneInfo(new[] { "966500000001", "966500000002", "966500000009" });
@@ -98,6 +105,10 @@ namespace EvroTo.Tests
                 Ui.WaitFor(() => false, 2);
                 Assert.Equal(new[] { "message:966500000002:Thanks, noted:" }, Sent().Skip(6).ToArray());
                 Assert.Equal(new[] { "966500000002:Order 5 boxes", "966500000001:status please" }, wa.GetLastMessages().Select(m => m.sender + ":" + m.message).ToArray());
+
+                // Open the chat only: the page is opened on the number's link.
+                Assert.True(System.Threading.Tasks.Task.Run(() => wa.SendMessage(true, "966500000001", 1)).Wait(TimeSpan.FromMinutes(1)), "the chat did not open");
+                Assert.Equal("Ali", wa.browser.Driver.FindElement(OpenQA.Selenium.By.CssSelector("#main .name")).Text);
             }
             finally
             {
@@ -156,6 +167,8 @@ namespace EvroTo.Tests
         public void ReplyTrigger_serializes_its_mode_and_keyword()
         {
             Assert.Equal("{\"mode\": \"endWith\", \"keyword\": \"thanks\"}", new ReplyTrigger(AutoReplyMode.endWith, "thanks").serialize());
+            string keyword = "say \"hi\" \\ now\n";
+            Assert.Equal(keyword, (string)Newtonsoft.Json.Linq.JObject.Parse(new ReplyTrigger(AutoReplyMode.equal, keyword).serialize())["keyword"]);
         }
     }
 }

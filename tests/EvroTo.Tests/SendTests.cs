@@ -228,6 +228,46 @@ namespace EvroTo.Tests
         }
 
         [Fact]
+        public void A_finishing_send_returns_and_saves_the_outcome()
+        {
+            var main = ShowMain("\"966500000001\"");
+            int id = TestDb.Pending("966500000001", "Ali");
+            Ui.Call(main, "Set_DataGrid");
+            Ui.Call(main, "Finishing_Message", new List<Message> { new Message("966500000001", "Hello") { MetaData = new MessageEvroToExtraInfo(id, 0, "Ali") } });
+            Assert.Equal(new[] { "966500000001|Sent" }, TestDb.Column("select mobile_number || '|' || Result from Transactions"));
+            Assert.Equal(new[] { "1" }, TestDb.Column("select Status_ID from Processing"));
+            main.Dispose();
+        }
+
+        [Fact]
+        public void Multi_sender_needs_two_channels_and_its_batches_send_each_row_once()
+        {
+            // A delay of 1 s makes the batches wait for the check mark, so a sent row leaves the queue.
+            var main = ShowMain("\"966500000001\", \"966500000002\", \"966500000003\"", "Sender_Mobile = '" + Sender + "', Delay_Seconds = 1");
+            string channels = EvroTo.App_Code.cls_Tools.Get_Channel_path();
+            foreach (string dir in Directory.GetDirectories(channels).Where(d => Path.GetFileName(d) != Sender))
+                Directory.Delete(dir, true);
+            CheckBox multi = Ui.Get<CheckBox>(main, "chkMultiSender1");
+            Ui.Answering(DialogResult.OK, () => multi.Checked = true);
+            Assert.False(multi.Checked);
+
+            for (int i = 1; i <= 3; i++)
+                TestDb.Pending("96650000000" + i);
+            Ui.Get<TextBox>(main, "txtMsg01").Text = "Hi";
+            Ui.Call(main, "Set_DataGrid");
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(main, "btnReload_Click"));
+            // Two batches of two started back to back, as the channel round starts them.
+            var first = (System.Threading.Tasks.Task)Ui.Call(main, "StartSendingMultiMessagesAsync", 2);
+            var second = (System.Threading.Tasks.Task)Ui.Call(main, "StartSendingMultiMessagesAsync", 2);
+            Assert.True(Ui.WaitFor(() => first.IsCompleted && second.IsCompleted, 180), "the batches did not end");
+            Ui.WaitFor(() => false, 2);
+            Assert.Equal(new[] { "966500000001:Hi", "966500000002:Hi", "966500000003:Hi" }, Sent());
+            Assert.Equal(new[] { "966500000001", "966500000002", "966500000003" }, TestDb.Column("select mobile_number from Transactions order by Trans_ID"));
+            Assert.Empty(TestDb.Column("select Processing_ID from Processing where Status_ID = 2"));
+            main.Dispose();
+        }
+
+        [Fact]
         public void Get_ready_sends_a_dot_to_every_queued_number()
         {
             var main = ShowMain("\"966500000001\", \"966500000002\"");
@@ -239,6 +279,10 @@ namespace EvroTo.Tests
             Assert.Equal(new[] { "966500000001:.", "966500000002:." }, Sent());
             Assert.All(Ui.Get<DataGridView>(main, "DG").Rows.Cast<DataGridViewRow>(),
                 r => Assert.Equal(System.Drawing.Color.LightBlue, r.Cells["Col_Status_Name"].Style.BackColor));
+            // Pressed again, each number is handled once more, and counted once.
+            Run(main, () => Ui.Click(main, "btnGetReady_Click"));
+            Assert.Equal(4, Sent().Length);
+            Assert.Equal("2/2", Ui.Get<Label>(main, "lblStatus").Text);
             main.Dispose();
         }
     }

@@ -87,6 +87,10 @@ namespace EvroTo.Tests
             Assert.Single(boxes);
             Assert.True(File.Exists(marker), "the updater did not run");
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "EvroTo_Express.zip")));
+            // The version and the package come over TLS.
+            string[] fetched = StandIn.State()["requests"].Select(r => (string)r).Where(r => r.Contains("EvroTo_Express")).ToArray();
+            Assert.Equal(new[] { "https://updates.example/files/versions/EvroTo_Express.zip" }, fetched.Where(r => r.EndsWith(".zip")).Distinct());
+            Assert.All(fetched, r => Assert.StartsWith("https://", r));
             Assert.Equal("version 9.9.9.9", File.ReadAllText(Path.Combine(Application.StartupPath, "notes", "readme.txt")));
             Assert.NotEqual("the new program", File.ReadAllText(Path.Combine(Application.StartupPath, "EvroTo.exe")).Substring(0, 15));
             Assert.True(Ui.WaitFor(() => main.IsDisposed || !main.Visible, 10), "the program did not close");
@@ -115,6 +119,9 @@ namespace EvroTo.Tests
             Assert.Equal(new[] { "11:1", "12:1" }, TestDb.Column("select Msg_ID || ':' || Status_ID from Processing_API order by Msg_ID"));
             Assert.Equal(3, TestDb.Column("select Trans_ID from Transactions where Message_Source = 'API'").Length);
             Assert.All(Ui.Get<DataGridView>(sync, "DG").Rows.Cast<DataGridViewRow>(), r => Assert.Equal("Sent", r.Cells["Col_Status_Name"].Value));
+            string[] gateway = StandIn.State()["requests"].Select(r => (string)r).Where(r => r.EndsWith("_message")).ToArray();
+            Assert.Contains("https://api-server.example/api/update_message", gateway);
+            Assert.All(gateway, r => Assert.StartsWith("https://", r));
 
             StandIn.Merge("{\"api_error\": \"104\"}");
             Ui.Call(sync, "timerSync_Tick", null, EventArgs.Empty);

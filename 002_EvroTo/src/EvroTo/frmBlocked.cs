@@ -411,7 +411,8 @@ namespace EvroTo
         /// The whole import shares one transaction: Prepare_List checks existing numbers within it
         /// and every INSERT chunk runs in it. The progress bar advances once per chunk, and the
         /// first chunk that fails stops the loop and rolls back all earlier chunks. On success the
-        /// paste box is cleared; in every case the finally block reloads the grid.
+        /// paste box is cleared; in every case the finally block reloads the grid and closes the
+        /// connection.
         /// </summary>
         private void btnSaveList_Click(object sender, EventArgs e)
         {
@@ -488,6 +489,7 @@ namespace EvroTo
                 catch
                 {
                 }
+                trans.Dispose();
 
 
                 MessageBox.Show(ex.Message);
@@ -498,6 +500,7 @@ namespace EvroTo
             {
                 DG.DataSource = dt = blk.get_All(null);
                 lblRowCount.Text = Cls_Nullable.String_Value(dt.Rows.Count.ToString());
+                cls_DB.Close_OLE_Connection();
             }
 
             this.Cursor = Cursors.Default;

@@ -83,14 +83,14 @@ namespace EvroTo
             // characters. That cut text becomes the folder name.
             Visible_Name = Visible_Name.Length <= 12 ? Visible_Name : Visible_Name.Substring(0, 12);
             string NewChannel_Path = Add_Channel(Visible_Name);
-            // An empty result means the folder already existed and the warning was shown, so the
-            // grid is left as it is.
+            // An empty result means no folder was made and a warning was shown, so the grid is
+            // left as it is.
             if (NewChannel_Path != "")
                 Load_Chanels();
         }
         /// <summary>
         /// Returns the full path of the newly created folder, or an empty string if a folder of
-        /// that name already exists. The name is used unchanged as the last path segment.
+        /// that name already exists or cannot be made. The name is used unchanged as the last path segment.
         /// </summary>
         private string Add_Channel(string folderName)
         {
@@ -102,7 +102,16 @@ namespace EvroTo
             }
             else
             {
-                Directory.CreateDirectory(NewChannel_Path);
+                // A name the file system refuses is shown as an error and adds no channel.
+                try
+                {
+                    Directory.CreateDirectory(NewChannel_Path);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Error خطأ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return "";
+                }
                 return NewChannel_Path;
             }
         }
@@ -126,8 +135,8 @@ namespace EvroTo
 
                 string NewChannel_Path = Application.StartupPath + @"\" + cls_Glb_Varibales.ChannelFolderName + @"\" + Visible_Name;
                 this.Cursor = Cursors.WaitCursor;
-                // Any exception from creating or setting up the Messenger is swallowed by the
-                // empty catch, and the finally block restores the cursor either way.
+                // Any exception from creating or setting up the Messenger is shown and logged, and
+                // the finally block restores the cursor either way.
                 try
                 {
                     // Messenger gets the relative path, channel folder plus name, and a 10-second
@@ -139,7 +148,11 @@ namespace EvroTo
                     browser = messenger.browser;
                     browser.Dispose();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Error خطأ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    cls_Tools.AddToErrorTXTFile(ex.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name);
+                }
                 finally
                 {
                     this.Cursor = Cursors.Default;

@@ -33,16 +33,16 @@ namespace EvroTo
     public partial class frmMain : Form
     {
         /// <summary>
-        /// Builds and sends one batch from the first Listcount grid rows, and runs on a worker task
-        /// started by StartSendingMultiMessagesAsync. Every row visited counts toward Listcount,
-        /// pending or not, so a Listcount of 10 with 3 non-pending rows among the first ten yields
-        /// at most 7 recipients.
+        /// Builds and sends one batch from the first Listcount pending grid rows, and runs on a
+        /// worker task started by StartSendingMultiMessagesAsync. Only pending rows count toward
+        /// Listcount, so the rows an earlier batch sent are passed over and this batch takes the
+        /// next ones.
         /// </summary>
         private void Multi_Channel_Sender(int Listcount)
         {
             // threadLock makes batches run one after another, so two tasks started back to back by
             // Channel_Start_Round cannot both build lists and drive the shared messenger at the
-            // same time.
+            // same time; a batch holds it until its send has ended and its results are saved.
             lock (threadLock)
             {
 
@@ -83,9 +83,9 @@ namespace EvroTo
                         // in grid order; each one carries the same Processing_ID and row index,
                         // which lets results be matched back to the row.
                         AddAttachedDataGridFiles(messages, proc, row);
+                        i++;
                     }
-                    i++;
-                    // The loop stops after exactly Listcount rows have been visited.
+                    // The loop stops once Listcount pending rows are taken.
                     if (i == Listcount)
                     {
                         break;
@@ -97,6 +97,8 @@ namespace EvroTo
                 // A running messenger is stopped first, so only one send loop drives it.
                 if (messenger.isActive)
                     messenger.Stop();
+                // Subscribed once, however many batches this messenger sends.
+                messenger.MessageProcessed -= Messenger_MessageProcessed;
                 messenger.MessageProcessed += Messenger_MessageProcessed;
                 // Delay_Seconds is in seconds while SendTimeout is set in milliseconds, so a
                 // setting of 5 becomes 5000.
@@ -105,7 +107,7 @@ namespace EvroTo
                 // The continuation runs once the async send completes. It restores the controls
                 // and saves whatever is still below a full chunk. For example, 23 processed
                 // messages with Round_numbers 10 are saved as 10 and 10 by the event handler and 3
-                // here.
+                // here. The batch waits for it before it lets the next one in.
                 messenger.StartSendingMessagesAsync(messages.ToArray()).ContinueWith(t =>
                 {   //---------------- Done
                     Show_Hide(false);
@@ -113,7 +115,7 @@ namespace EvroTo
                     {
                         SaveAndRefresh(processedMessages);
                     }
-                });
+                }).Wait();
             }
         }
 
@@ -130,8 +132,9 @@ namespace EvroTo
             DirectoryInfo dir = new DirectoryInfo(path);
             foreach (DirectoryInfo Mobile in dir.GetDirectories())
             { Channel_List.Add(Mobile.Name); }
-            // Ch_Round keeps the outer loop cycling through all channels until a pass finds the
-            // grid no larger than the batch size.
+            // Ch_Round keeps the outer loop cycling through all channels until the pending rows
+            // left are no more than the batch size.
+            int Rows_Left = DG.Rows.Cast<DataGridViewRow>().Count(r => Cls_Nullable.Int_Value(r.Cells["Col_Status_ID"].Value) == 2);
             Ch_Round = true;
             do
             {
@@ -147,16 +150,16 @@ namespace EvroTo
                     // The batch size is read again from txtMultiCount on every pass, so the value
                     // in the box at that moment is used.
                     Channel_Round = Cls_Nullable.Int_Value(txtMultiCount.Text);
-                    // When the grid has no more rows than the batch size, this is the last round:
-                    // Ch_Round is cleared and the batch covers every row. For example, 40 rows
-                    // with a count of 50 gives a final batch of 40.
-                    if (DG.Rows.Count > Channel_Round)
+                    // When no more pending rows are left than the batch size, this is the last
+                    // round: Ch_Round is cleared and the batch covers the rest. For example, 40
+                    // rows left with a count of 50 gives a final batch of 40.
+                    if (Rows_Left > Channel_Round)
                     {
                     }
                     else
                     {
                         Ch_Round = false;
-                        Channel_Round = DG.Rows.Count;
+                        Channel_Round = Rows_Left;
                     }
                     // The first channel uses the sender session that is already open. From the
                     // second channel on, the browser is closed and the next folder's sender is set
@@ -175,6 +178,9 @@ namespace EvroTo
                         MessageBox.Show("finish round");
                     });
                     Start_Next = true;
+                    Rows_Left -= Channel_Round;
+                    // Once the last rows are handed out, no further channel gets a batch.
+                    if (!Ch_Round) break;
                 }
             } while (Ch_Round);
         }
@@ -744,7 +750,7 @@ namespace EvroTo
         {
             // Wraps the selected field in brackets, so Name becomes [Name], and pastes it into the
             // last focused message box; these are the tags Is_Normal_Message looks for.
-            if (focusedTextbox != null)
+            if (focusedTextbox != null && lstField.SelectedItem != null)
                 focusedTextbox.Paste("[" + lstField.SelectedItem.ToString() + "]");
         }
         private void txtClientMessage_KeyDown(object sender, KeyEventArgs e)

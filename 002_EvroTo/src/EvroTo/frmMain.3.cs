@@ -285,8 +285,10 @@ namespace EvroTo
             // Closing standard input lets the shell reach end of input and exit. Without it,
             // `WaitForExit` would wait forever for more commands.
             proc.StandardInput.Close();
-            proc.WaitForExit();
+            // The output is read before the wait, so a full pipe cannot hold the shell.
             Console.WriteLine(proc.StandardOutput.ReadToEnd());
+            proc.WaitForExit();
+            proc.Dispose();
         }
 
         /// <summary>
@@ -1161,10 +1163,11 @@ namespace EvroTo
             else
             {
                 // Turning it on requires more than one channel folder. Otherwise a warning is
-                // shown and the off appearance is applied.
+                // shown, the toggle is turned off again and the off appearance is applied.
                 if (!Check_Multi())
                 {
                     MessageBox.Show("لتفعيل خاصية الإرسال المتعدد يجب ان يكون هناك اكثر من قناة مفعلة \n To activate multi sender you must have more that one channel.", "Error خطأ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    chkMultiSender1.Checked = false;
                     chkMultiSender1.Text = "ارسال متعدد\r\nMulti CH(OFF)";
                     chkMultiSender1.Font = new Font("Tahoma", 8, FontStyle.Regular);
                     chkMultiSender1.Image = Properties.Resources.Multi_Off_32;

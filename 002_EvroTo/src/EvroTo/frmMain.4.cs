@@ -387,13 +387,15 @@ namespace EvroTo
               
                 // Any running send is stopped first, so this pass starts from an idle messenger.
                 if (messenger.isActive) messenger.Stop();
+                // Subscribed once, however often Get Ready is pressed.
+                messenger.MessageProcessed -= new MessageEventHandler(Messenger_MessageProcessed_GetReady);
                 messenger.MessageProcessed += new MessageEventHandler(Messenger_MessageProcessed_GetReady);
                 // The timeout comes from the settings in seconds and the gap between messages from
                 // numeric_Delay; both are multiplied by 1000 to get milliseconds, so a
                 // Delay_Seconds of 30 gives 30000.
                 messenger.SendTimeout = sett.Delay_Seconds * 1000;
-                // The continuation runs after the whole async send finishes and saves the final
-                // partial batch that never reached Round_numbers.
+                // The continuation runs on the window's thread after the whole async send finishes
+                // and saves the final partial batch that never reached Round_numbers.
                 messenger.StartSendingMessagesAsync(true, (int)numeric_Delay.Value * 1000, messages.ToArray()).ContinueWith(t =>
                       {
                           Show_Hide(false);
@@ -408,7 +410,7 @@ namespace EvroTo
                               processedMessages.Clear();
                           }
                           
-                      });
+                      }, TaskScheduler.FromCurrentSynchronizationContext());
    
               
 
@@ -464,21 +466,20 @@ namespace EvroTo
         }
 
         /// <summary>
-        /// Turns every "\n" into Environment.NewLine, "\r\n" on Windows. Text that already holds
-        /// "\r\n" becomes "\r\r\n", because Replace also matches the "\n" inside it.
+        /// Turns every line break, "\n" or "\r\n", into Environment.NewLine, "\r\n" on Windows.
         /// </summary>
         private void Message_Adapting()
         {     
-            txtMsg01.Text = txtMsg01.Text.Replace("\n", Environment.NewLine);
-            txtMsg02.Text = txtMsg02.Text.Replace("\n", Environment.NewLine);
-            txtMsg03.Text = txtMsg03.Text.Replace("\n", Environment.NewLine);
-            txtMsg04.Text = txtMsg04.Text.Replace("\n", Environment.NewLine);
-            txtMsg05.Text = txtMsg05.Text.Replace("\n", Environment.NewLine);
-            txtMsg06.Text = txtMsg06.Text.Replace("\n", Environment.NewLine);
-            txtMsg07.Text = txtMsg07.Text.Replace("\n", Environment.NewLine);
-            txtMsg08.Text = txtMsg08.Text.Replace("\n", Environment.NewLine);
-            txtMsg09.Text = txtMsg09.Text.Replace("\n", Environment.NewLine);
-            txtMsg10.Text = txtMsg10.Text.Replace("\n", Environment.NewLine);
+            txtMsg01.Text = txtMsg01.Text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            txtMsg02.Text = txtMsg02.Text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            txtMsg03.Text = txtMsg03.Text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            txtMsg04.Text = txtMsg04.Text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            txtMsg05.Text = txtMsg05.Text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            txtMsg06.Text = txtMsg06.Text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            txtMsg07.Text = txtMsg07.Text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            txtMsg08.Text = txtMsg08.Text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            txtMsg09.Text = txtMsg09.Text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            txtMsg10.Text = txtMsg10.Text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
         }
 
         protected override void Dispose(bool disposing)

@@ -453,8 +453,8 @@ namespace EvroTo
                                 Sender = Channel_List[d + 1];                            
                                                         
                             // The switch happens only when the new sender is saved; if saving
-                            // fails, the global sender, the channel and the countdown are all left
-                            // as they are.
+                            // fails, the sender and the channel are left as they are and the
+                            // countdown restarts the same sender.
                             if (sett.Update_Sender_Mobile(Sender, null))
                             {
                                 cls_Glb_Varibales.Sender_Mobile = Sender;
@@ -469,6 +469,8 @@ namespace EvroTo
 
                                 timerwait.Start();
                             }
+                            else
+                                timerwait.Start();
                         }
                         else
                         {
@@ -483,10 +485,12 @@ namespace EvroTo
         System.Windows.Forms.Timer timerwait;
         private void timerwait_Tick(object sender, EventArgs e)
         {
-            // Ticking the stop option during a pause ends the countdown without a restart.
+            // Ticking the stop option during a pause ends the countdown without a restart, and
+            // the cap can fire again on a later run.
             if (chkStop.Checked)
             {
                 timerwait.Stop();
+                Ch_Round = false;
                 return;
             }
             Waiting_Sec--;
@@ -809,6 +813,7 @@ namespace EvroTo
             if (messenger.isActive)
                 messenger.Stop();
                         
+            messenger.MessageProcessed -= Messenger_MessageProcessed;
             messenger.MessageProcessed += Messenger_MessageProcessed;
             
             // The settings hold delays in seconds and the Messenger takes milliseconds, e.g. 5
@@ -819,7 +824,7 @@ namespace EvroTo
             messenger.DeleteChat = sett.Delete_Chat;
             
             // When sending completes, the continuation hides the run controls and saves the
-            // processed messages.
+            // processed messages, on the window's thread.
             messenger.StartSendingMessagesAsync(messages.ToArray()).ContinueWith(t =>
             {
                 Show_Hide(false);
@@ -827,7 +832,7 @@ namespace EvroTo
                 {
                     SaveAndRefresh(processedMessages);
                 }
-            });
+            }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
         }
         private void Messenger_Start(List<Message> messages, bool classic)
         {
@@ -849,7 +854,7 @@ namespace EvroTo
                     {
                         SaveAndRefresh(processedMessages);
                     }
-                });                  
+                }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());                  
         }
         
        

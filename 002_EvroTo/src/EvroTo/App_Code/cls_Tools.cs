@@ -44,7 +44,7 @@ namespace EvroTo.App_Code
                 // Shows the Arabic and English text on two lines with both titles joined. Only a
                 // Yes answer returns true, so with OK or OKCancel buttons the result is always
                 // false.
-                if (MessageBox.Show(ar + "\n" + en, TitAr + " " + TitEn, bt, ico) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBox.Show(ar + "\n" + en, TitAr + " " + TitEn, bt, ico, defB) == System.Windows.Forms.DialogResult.Yes)
                     return true;
                 else
                     return false;
@@ -53,7 +53,7 @@ namespace EvroTo.App_Code
             {
                 // If the combined dialog throws, it is shown again with the Arabic text and title
                 // only.
-                if (MessageBox.Show(ar, TitAr, bt, ico) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBox.Show(ar, TitAr, bt, ico, defB) == System.Windows.Forms.DialogResult.Yes)
                     return true;
                 else
                     return false;
@@ -649,10 +649,11 @@ namespace EvroTo.App_Code
             // make sure we exit
             p.StandardInput.Flush();
             // Closing standard input ends the shell after its queued commands, which lets
-            // WaitForExit return.
+            // WaitForExit return. The output is read before the wait, so a full pipe cannot
+            // hold the shell.
             p.StandardInput.Close();
-            p.WaitForExit();
             Console.WriteLine(p.StandardOutput.ReadToEnd());
+            p.WaitForExit();
         }
 
         public static void Close_Emoji2()
