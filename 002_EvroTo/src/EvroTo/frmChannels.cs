@@ -90,7 +90,8 @@ namespace EvroTo
         }
         /// <summary>
         /// Returns the full path of the newly created folder, or an empty string if a folder of
-        /// that name already exists or cannot be made. The name is used unchanged as the last path segment.
+        /// that name already exists or cannot be made. The name is used unchanged as the last path
+        /// segment.
         /// </summary>
         private string Add_Channel(string folderName)
         {
