@@ -177,6 +177,8 @@ namespace EvroTo.Tests
             Assert.Equal(new[] { "966500000001", "966500000002", "966500000003", "966500000004" }, Sent().Select(m => m.Split(':')[0]).OrderBy(m => m));
             string[] saved = TestDb.Column("select mobile_number from Transactions");
             Assert.Equal(saved.Distinct().Count(), saved.Length);
+            // The cap fires again once the second round is done; its countdown ends with this test.
+            Ui.Get<System.Windows.Forms.Timer>(main, "timerwait").Stop();
             main.Dispose();
         }
 
