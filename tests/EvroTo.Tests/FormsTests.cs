@@ -7,7 +7,8 @@ using Xunit;
 namespace EvroTo.Tests
 {
     /// <summary>
-    /// Jobs 2, 3, 4, 5, 8, 19 and 20: the forms over the database, driven through their handlers.
+    /// The import, group, number book, export, settings and report forms over the database,
+    /// driven through their handlers.
     /// </summary>
     public class FormsTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace EvroTo.Tests
 {
     /// <summary>
-    /// Jobs 27 to 31: the library on its own, against the stand-in page. The key the Messenger
+    /// The WhatsApp library on its own, against the stand-in page. The key the Messenger
     /// checks is registered here.
     /// </summary>
     public class LibraryTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace EvroTo.Tests
 {
     /// <summary>
-    /// Jobs 1, 6 and 7: the start, the black list and the queue upkeep, through the program's forms
+    /// The start, the black list and the queue upkeep, through the program's forms
     /// on a fresh data file.
     /// </summary>
     public class QueueTests

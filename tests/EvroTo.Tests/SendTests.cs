@@ -10,7 +10,7 @@ using Message = WhatsAppLib.Message;
 namespace EvroTo.Tests
 {
     /// <summary>
-    /// Jobs 10 to 16 and 26: sending the queue through WhatsApp Web (the stand-in page), from the
+    /// Sending the queue through WhatsApp Web (the stand-in page), from the
     /// main window. The tests begin behind the licence checks: the Messenger key is registered
     /// here, and the send starts at Single_Channel_Sender, the step after Start's checks.
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace EvroTo.Tests
 {
     /// <summary>
-    /// Jobs 18, 24, 25 and 32: updates, the licence and trial checks, and the API sync mode,
+    /// Updates, the licence and trial checks, and the API sync mode,
     /// against the stand-in server. The update and sync tries begin behind the key checks.
     /// </summary>
     public class UpdateSyncTests

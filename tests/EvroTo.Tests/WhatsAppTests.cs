@@ -11,7 +11,7 @@ using Message = WhatsAppLib.Message;
 namespace EvroTo.Tests
 {
     /// <summary>
-    /// Jobs 17, 21, 22, 23: the chatbot and the three forms over the account open in the channel
+    /// The chatbot and the three forms over the account open in the channel
     /// (after Reload), against the stand-in page's contacts, groups and numbers.
     /// </summary>
     public class WhatsAppTests
