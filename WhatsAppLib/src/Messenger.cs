@@ -178,11 +178,10 @@ namespace WhatsAppLib {
 		public void Start() {
 			try
 			{
-				bool IsLoginRequired = false;
 				browser = new Browser(ProfilePath, ProxyAddress) { Interrupt = CheckInterrupt };
 				if (HideBrowser)
 				{
-					ShowWindow(browser.Process?.MainWindowHandle ?? IntPtr.Zero, 0);
+					ShowWindow(browser.Process?.MainWindowHandle ?? IntPtr.Zero, SW_HIDE);
 				}
 				waitStopwatch = new Stopwatch();
 				browser.Driver.Navigate().GoToUrl(WHATSAPP_URL);
@@ -190,7 +189,7 @@ namespace WhatsAppLib {
 			}
 			catch (Exception ex)
 			{
-				Console.WriteLine(ex.Message.ToString());
+				Console.WriteLine(ex.Message);
             }
 		}
 		public void Start(params Message[] messages) { 
@@ -202,7 +201,7 @@ namespace WhatsAppLib {
 			// Resets every message not already Sent, so a rerun with the same array resends only
 			// the unsent ones.
 			messages.Where(i => i.Status != MessageStatus.Sent).ToList().ForEach(i => i.Status = MessageStatus.NotProcessed);
-			bool IsLoginRequired = false;
+			bool pageReady = false;
 			// Starting from NotProcessed means Delay waits 0 before the first message.
 			MessageStatus previousStatus = MessageStatus.NotProcessed;
 			waitStopwatch = new Stopwatch();
@@ -213,20 +212,20 @@ namespace WhatsAppLib {
                     browser = new Browser(ProfilePath, ProxyAddress) { Interrupt = CheckInterrupt };
                     if (HideBrowser)
                     {
-                        ShowWindow(browser.Process?.MainWindowHandle ?? IntPtr.Zero, 0);
+                        ShowWindow(browser.Process?.MainWindowHandle ?? IntPtr.Zero, SW_HIDE);
                     }
 
                     foreach (Message currentMessage in messages)
                     {
-                        // Reloads the page and waits for the sidebar before each message, except
+                        // Reloads the page and waits for the sidebar before the first message and
                         // after one whose SendMessage returned false, i.e. a Failed status.
-                        if (!IsLoginRequired)
+                        if (!pageReady)
                         {
                             browser.Driver.Navigate().GoToUrl(WHATSAPP_URL);
                             browser.Find(By.Id(ID_SIDEBAR), timeoutInSeconds: LoginTimout);
                         }
                         Delay(previousStatus);
-                        IsLoginRequired = SendMessage(currentMessage);
+                        pageReady = SendMessage(currentMessage);
                         previousStatus = currentMessage.Status;
                         // Posts a snapshot of the message in new event args; the handler runs
                         // later on the captured context.
@@ -243,14 +242,14 @@ namespace WhatsAppLib {
                         }
                         catch (Exception ex)
                         {
-                            Console.WriteLine(ex.Message.ToString());
+                            Console.WriteLine(ex.Message);
 
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    Console.WriteLine(ex.Message.ToString());
+                    Console.WriteLine(ex.Message);
                 }
 			}
 			finally
@@ -418,12 +417,8 @@ namespace WhatsAppLib {
 					// the old chat is still shown; retries up to 5 more times, 1 second apart.
 					if (message.FormattedMobile != lastValidMobile && textbox.ToString() == lastMessageTextBox?.ToString()) {
 						if (i++ < 5) {
-							if (new Func<bool>(() => {
-								Thread.Sleep(1000);
-								return true;
-							})()) {
-								continue;
-							}
+							Thread.Sleep(1000);
+							continue;
 						}
 					}
 					break;

@@ -131,7 +131,7 @@ namespace WhatsAppLib
             browser.Driver.Navigate().GoToUrl(WHATSAPP_URL);
 
             // Login process
-            var t = browser.Find(By.Id(ID_SIDEBAR), null, LoginTimeout, true);
+            browser.Find(By.Id(ID_SIDEBAR), null, LoginTimeout, true);
             IsLoggedIn = true;
 
             // Injected after the sidebar wait so the script lands in the fully loaded client page
@@ -348,7 +348,6 @@ namespace WhatsAppLib
         /// </summary>
         public string SendMessage(bool OpenChatOnly, string mobile, int delaysec)
         {
-            string id = formatMobile(mobile);
             OpenChatConversation(mobile, delaysec);
             return "";
         }
@@ -449,13 +448,10 @@ namespace WhatsAppLib
         /// </summary>
         public static bool CheckURLValid(string URL)
         {
-            bool flag = false;
             string str = "^(?:http(s)?:\\/\\/)?[\\w.-]+(?:\\.[\\w\\.-]+)+[\\w\\-\\._~:/?#[\\]@!\\$&'\\(\\)\\*\\+,;=.]+$";
 
             Regex reg = new Regex(str, RegexOptions.Compiled | RegexOptions.IgnoreCase);
-            flag = reg.IsMatch(URL);
-
-            return flag;
+            return reg.IsMatch(URL);
         }
 
         /// <summary>
