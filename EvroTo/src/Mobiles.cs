@@ -89,7 +89,7 @@ public class cls_Mobiles
     /// </summary>
     public bool Get_Mobile(string mobile, int grpID, OleDbTransaction trans)
     {
-        bool De = false;
+        bool found = false;
         string SrhD = "select * from Mobiles where mobile_number = @mobile_number and Group_ID = " + grpID.ToString() + "";
         
 
@@ -106,9 +106,9 @@ public class cls_Mobiles
             using (OleDbDataAdapter da = new OleDbDataAdapter(DBcomd)) da.Fill(dtb);
         }
 
-        if (dtb.Rows.Count > 0) De = true;
+        if (dtb.Rows.Count > 0) found = true;
 
-        return De; 
+        return found;
     }
 
     /// <summary>
@@ -190,8 +190,7 @@ public class cls_Mobiles
         string SrhD = "Delete * from Mobiles where mobile_id =" + id.ToString() + "";
 
 
-        bool yy = cls_DB.ExcuteSqlStatement(SrhD, trans);
-        return yy;
+        return cls_DB.ExcuteSqlStatement(SrhD, trans);
     }
         
     /// <summary>
@@ -203,8 +202,7 @@ public class cls_Mobiles
         string SrhD = "Delete * from Mobiles where Group_ID =" + id.ToString() + "";
         
 
-        bool yy = cls_DB.ExcuteSqlStatement(SrhD, trans);
-        return yy;
+        return cls_DB.ExcuteSqlStatement(SrhD, trans);
     }
     
     /// <summary>
@@ -349,7 +347,7 @@ public class cls_Blocked
     /// </summary>
     public bool Get_Mobile(string mobile,  OleDbTransaction trans)
     {
-        bool De = false;
+        bool found = false;
         string SrhD = "select * from Blocked where Blocked_Mobile = @Blocked_Mobile";
 
         DataTable dtb = new DataTable();
@@ -362,9 +360,9 @@ public class cls_Blocked
             using (OleDbDataAdapter da = new OleDbDataAdapter(DBcomd)) da.Fill(dtb);
         }
 
-        if (dtb.Rows.Count > 0) De = true;
+        if (dtb.Rows.Count > 0) found = true;
 
-        return De;
+        return found;
     }
 
     public DataTable get_All(OleDbTransaction trans)
@@ -385,19 +383,17 @@ public class cls_Blocked
     /// </summary>
     public void Check_DataGrid_Blocked(DataGridView DG, OleDbTransaction trans)
     {
-        string Do;
-        bool yy, yyy;
+        string mobile;
         // This cls_Processing instance serves only to call Update_Status; none of its properties
         // are used.
         cls_Processing pr = new cls_Processing();
         foreach (DataGridViewRow row in DG.Rows)
             if (Cls_Nullable.Int_Value(row.Cells["Col_Status_ID"].Value) == 2)
             {
-                Do = Cls_Nullable.String_Value(row.Cells["Col_mobile_number"].Value);
-                yy =   Get_Mobile(Do, trans);
+                mobile = Cls_Nullable.String_Value(row.Cells["Col_mobile_number"].Value);
 
-                if (yy)
-                    yyy = pr.Update_Status(Cls_Nullable.Int_Value(row.Cells["Col_Processing_ID"].Value),4, trans);                      
+                if (Get_Mobile(mobile, trans))
+                    pr.Update_Status(Cls_Nullable.Int_Value(row.Cells["Col_Processing_ID"].Value),4, trans);                      
             }
     }
 
@@ -477,8 +473,7 @@ public class cls_Blocked
         {
             string SrhD = "Delete * from Blocked where Blocked_ID =" + id.ToString() + "";
 
-            bool yy = cls_DB.ExcuteSqlStatement(SrhD, trans);
-            return yy;
+            return cls_DB.ExcuteSqlStatement(SrhD, trans);
         }
         
         /// <summary>
@@ -489,7 +484,7 @@ public class cls_Blocked
         {
             string SrhD = "Delete * from Blocked where Blocked_Mobile = @Blocked_Mobile";
 
-            bool yy = false;
+            bool myReturn = false;
             cls_DB.Open_OLE_Connection();
             OleDbCommand DBcomd = new OleDbCommand(SrhD, cls_DB.DB_OleConn);
             if (trans != null) DBcomd.Transaction = trans;
@@ -497,17 +492,17 @@ public class cls_Blocked
             {
                 DBcomd.Parameters.Add("@Blocked_Mobile", OleDbType.Char).Value = mob ?? "";
                 _rowsAffected = DBcomd.ExecuteNonQuery();
-                yy = true;
+                myReturn = true;
             }
             catch (Exception)
             {
-                yy = false;
+                myReturn = false;
             }
             finally
             {
                 DBcomd.Dispose();
             }
-            return yy;
+            return myReturn;
         }
 
 
@@ -995,8 +990,7 @@ public class cls_Processing
     {
         string SrhD = "Delete * from Processing where Processing_ID =" + id.ToString() + "";
 
-        bool yy = cls_DB.ExcuteSqlStatement(SrhD, trans);
-        return yy;
+        return cls_DB.ExcuteSqlStatement(SrhD, trans);
     }
     /// <summary>
     /// Both bounds are inclusive. With id 10, greaterthan true deletes 10 and every later id, and
@@ -1011,8 +1005,7 @@ public class cls_Processing
             SrhD = "Delete * from Processing where Processing_ID <=" + id.ToString() + "";
          
 
-        bool yy = cls_DB.ExcuteSqlStatement(SrhD, trans);
-        return yy;
+        return cls_DB.ExcuteSqlStatement(SrhD, trans);
     }
 
     /// <summary>
@@ -1036,8 +1029,7 @@ public class cls_Processing
 
         // When no row qualifies, lastID stays 0 and the delete targets ids up to 0.
         SrhD = "Delete * from Processing where Processing_id <=" + lastID.ToString() + "";
-        bool yy = cls_DB.ExcuteSqlStatement(SrhD, trans);
-        return yy;
+        return cls_DB.ExcuteSqlStatement(SrhD, trans);
     }
 
     /// <summary>
@@ -1047,8 +1039,7 @@ public class cls_Processing
     {
         string SrhD = "Delete * from Processing where Status_ID =" + st.ToString() + "";
 
-        bool yy = cls_DB.ExcuteSqlStatement(SrhD, trans);
-        return yy;
+        return cls_DB.ExcuteSqlStatement(SrhD, trans);
     }
 
 
@@ -1059,8 +1050,7 @@ public class cls_Processing
     {
         string SrhD = "Delete * from Processing";
 
-        bool yy = cls_DB.ExcuteSqlStatement(SrhD, trans);
-        return yy;
+        return cls_DB.ExcuteSqlStatement(SrhD, trans);
     }
 
     /// <summary>
@@ -1079,8 +1069,7 @@ public class cls_Processing
                 SrhD = "UPDATE processing SET status_id = 2 WHERE status_id = 3";
         
 
-        bool yy = cls_DB.ExcuteSqlStatement(SrhD, trans);
-        return yy;
+        return cls_DB.ExcuteSqlStatement(SrhD, trans);
     }
 
     /// <summary>
@@ -1093,8 +1082,7 @@ public class cls_Processing
                        "(mobile_number,mobile_name,Status_ID)  " +
                        "Select mobile_number,mobile_name,2 from Mobiles  where Group_ID =" + grp.ToString() + "";
 
-        bool yy = cls_DB.ExcuteSqlStatement(SrhD, trans);
-        return yy;
+        return cls_DB.ExcuteSqlStatement(SrhD, trans);
     }
 
 

@@ -127,7 +127,7 @@ public class cls_DB
             cmd.ExecuteNonQuery();
             cmd.Dispose();
         }
-        catch (Exception e11)
+        catch (Exception)
         {
             Sucss = false;
         }
@@ -151,9 +151,9 @@ public class cls_DB
             cmd.ExecuteNonQuery();
             cmd.Dispose();
         }
-        catch (Exception e11)
+        catch (Exception ex)
         {
-            Sucss = e11.Message;
+            Sucss = ex.Message;
         }
         return Sucss;
     }
@@ -406,9 +406,8 @@ public class cls_DB
     /// </summary>
     public static bool Is_New_Field_DB(string table_name, string field_name, OleDbTransaction trans)
     {
-        bool Red = true;
+        bool exists = true;
         cls_DB.Open_OLE_Connection();
-        int rowAffected;
         OleDbCommand objCmd = new OleDbCommand();
         objCmd.CommandText = "SELECT TOP 1 " + field_name + " FROM " + table_name;
         objCmd.CommandType = CommandType.Text;
@@ -421,11 +420,11 @@ public class cls_DB
             {
                 // ExecuteNonQuery is used only to see whether the SELECT compiles and runs; its
                 // return value for a SELECT is not used.
-                rowAffected = objCmd.ExecuteNonQuery();
+                objCmd.ExecuteNonQuery();
             }
-            catch (Exception e11)
+            catch (Exception)
             {
-                Red = false;
+                exists = false;
             }
         }
         finally
@@ -433,7 +432,7 @@ public class cls_DB
             objCmd.Dispose();
         }
 
-        return Red;
+        return exists;
     }
 
 }
