@@ -44,7 +44,7 @@ namespace EvroTo
         /// </summary>
         public bool Reload_Channel = false;
         private ToolTip toolTip1;
-        private global::System.ComponentModel.IContainer components = null;
+        private System.ComponentModel.IContainer components = null;
         public frmChannels() { InitializeComponent(); }
         
         private void frmChannels_Load(object sender, EventArgs e) { Load_Chanels(); }
@@ -119,10 +119,9 @@ namespace EvroTo
 
         private void DG_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Indexes follow the designer's column order Col_Name, Col_Status, Col_Date,
-            // Col_Activate, Col_Del, so 3 is the open icon and 4 the delete icon. Reordering the
-            // columns changes which action a click runs.
-            if (e.ColumnIndex == 3)
+            // The open icon (Col_Activate) opens the channel's browser and the delete icon
+            // (Col_Del) removes the channel; clicks on other columns do nothing.
+            if (e.ColumnIndex == Col_Activate.Index)
             {
                 string Visible_Name = Cls_Nullable.String_Value(DG.CurrentRow.Cells["Col_Name"].Value);
                 // The current default is refused here, so only non-default channels are opened
@@ -159,7 +158,7 @@ namespace EvroTo
                     this.Cursor = Cursors.Default;
                 }                
             }
-            else if (e.ColumnIndex == 4)
+            else if (e.ColumnIndex == Col_Del.Index)
             {
                 string Visible_Name = Cls_Nullable.String_Value(DG.CurrentRow.Cells["Col_Name"].Value);
                 if (Visible_Name == cls_Glb_Varibales.Sender_Mobile)
@@ -252,169 +251,169 @@ namespace EvroTo
         /// </summary>
         private void InitializeComponent()
         {
-            this.components = new global::System.ComponentModel.Container();
-            global::System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new global::System.Windows.Forms.DataGridViewCellStyle();
-            global::System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new global::System.Windows.Forms.DataGridViewCellStyle();
-            global::System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new global::System.Windows.Forms.DataGridViewCellStyle();
-            global::System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new global::System.Windows.Forms.DataGridViewCellStyle();
-            this.groupBox1 = new global::System.Windows.Forms.GroupBox();
-            this.btnDefault = new global::EvroTo.RoundButton();
-            this.btnNew = new global::EvroTo.RoundButton();
-            this.groupBox2 = new global::System.Windows.Forms.GroupBox();
-            this.label1 = new global::System.Windows.Forms.Label();
-            this.label5 = new global::System.Windows.Forms.Label();
-            this.lblTitle = new global::System.Windows.Forms.Label();
-            this.groupBox3 = new global::System.Windows.Forms.GroupBox();
-            this.DG = new global::System.Windows.Forms.DataGridView();
-            this.Col_Name = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Col_Status = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Col_Date = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Col_Activate = new global::System.Windows.Forms.DataGridViewImageColumn();
-            this.Col_Del = new global::System.Windows.Forms.DataGridViewImageColumn();
-            this.dataGridViewImageColumn1 = new global::System.Windows.Forms.DataGridViewImageColumn();
-            this.dataGridViewImageColumn2 = new global::System.Windows.Forms.DataGridViewImageColumn();
-            this.toolTip1 = new global::System.Windows.Forms.ToolTip(this.components);
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.btnDefault = new RoundButton();
+            this.btnNew = new RoundButton();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.lblTitle = new System.Windows.Forms.Label();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.DG = new System.Windows.Forms.DataGridView();
+            this.Col_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Col_Status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Col_Date = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Col_Activate = new System.Windows.Forms.DataGridViewImageColumn();
+            this.Col_Del = new System.Windows.Forms.DataGridViewImageColumn();
+            this.dataGridViewImageColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.dataGridViewImageColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox3.SuspendLayout();
-            ((global::System.ComponentModel.ISupportInitialize)(this.DG)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DG)).BeginInit();
             this.SuspendLayout();
             // 
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.btnDefault);
             this.groupBox1.Controls.Add(this.btnNew);
-            this.groupBox1.Dock = global::System.Windows.Forms.DockStyle.Right;
-            this.groupBox1.Location = new global::System.Drawing.Point(498, 65);
+            this.groupBox1.Dock = System.Windows.Forms.DockStyle.Right;
+            this.groupBox1.Location = new System.Drawing.Point(498, 65);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new global::System.Drawing.Size(142, 385);
+            this.groupBox1.Size = new System.Drawing.Size(142, 385);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
-            this.btnDefault.BackColor = global::System.Drawing.Color.SeaGreen;
-            this.btnDefault.BackgroundColor = global::System.Drawing.Color.SeaGreen;
-            this.btnDefault.BorderColor = global::System.Drawing.Color.SeaGreen;
+            this.btnDefault.BackColor = System.Drawing.Color.SeaGreen;
+            this.btnDefault.BackgroundColor = System.Drawing.Color.SeaGreen;
+            this.btnDefault.BorderColor = System.Drawing.Color.SeaGreen;
             this.btnDefault.BorderRadius = 10;
             this.btnDefault.BorderSize = 1;
             this.btnDefault.FlatAppearance.BorderSize = 0;
-            this.btnDefault.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.btnDefault.ForeColor = global::System.Drawing.Color.White;
+            this.btnDefault.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnDefault.ForeColor = System.Drawing.Color.White;
             this.btnDefault.Image = global::EvroTo.Properties.Resources.badge_2_xxl;
-            this.btnDefault.ImageAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnDefault.Location = new global::System.Drawing.Point(15, 93);
+            this.btnDefault.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnDefault.Location = new System.Drawing.Point(15, 93);
             this.btnDefault.Name = "btnDefault";
-            this.btnDefault.Size = new global::System.Drawing.Size(114, 48);
+            this.btnDefault.Size = new System.Drawing.Size(114, 48);
             this.btnDefault.TabIndex = 9;
             this.btnDefault.Text = "القناة الإفتراضية\r\n&Set as default";
-            this.btnDefault.TextAlign = global::System.Drawing.ContentAlignment.MiddleRight;
-            this.btnDefault.TextColor = global::System.Drawing.Color.White;
+            this.btnDefault.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnDefault.TextColor = System.Drawing.Color.White;
             this.btnDefault.UseVisualStyleBackColor = false;
-            this.btnDefault.Click += new global::System.EventHandler(this.btnDefault_Click);
-            this.btnNew.BackColor = global::System.Drawing.Color.SeaGreen;
-            this.btnNew.BackgroundColor = global::System.Drawing.Color.SeaGreen;
-            this.btnNew.BorderColor = global::System.Drawing.Color.SeaGreen;
+            this.btnDefault.Click += new System.EventHandler(this.btnDefault_Click);
+            this.btnNew.BackColor = System.Drawing.Color.SeaGreen;
+            this.btnNew.BackgroundColor = System.Drawing.Color.SeaGreen;
+            this.btnNew.BorderColor = System.Drawing.Color.SeaGreen;
             this.btnNew.BorderRadius = 10;
             this.btnNew.BorderSize = 1;
             this.btnNew.FlatAppearance.BorderSize = 0;
-            this.btnNew.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.btnNew.ForeColor = global::System.Drawing.Color.White;
+            this.btnNew.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnNew.ForeColor = System.Drawing.Color.White;
             this.btnNew.Image = global::EvroTo.Properties.Resources.Actions_tab_new_icon;
-            this.btnNew.ImageAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnNew.Location = new global::System.Drawing.Point(14, 39);
+            this.btnNew.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnNew.Location = new System.Drawing.Point(14, 39);
             this.btnNew.Name = "btnNew";
-            this.btnNew.Size = new global::System.Drawing.Size(115, 48);
+            this.btnNew.Size = new System.Drawing.Size(115, 48);
             this.btnNew.TabIndex = 8;
             this.btnNew.Text = "&New جديد";
-            this.btnNew.TextAlign = global::System.Drawing.ContentAlignment.MiddleRight;
-            this.btnNew.TextColor = global::System.Drawing.Color.White;
+            this.btnNew.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnNew.TextColor = System.Drawing.Color.White;
             this.btnNew.UseVisualStyleBackColor = false;
-            this.btnNew.Click += new global::System.EventHandler(this.btnNew_Click);
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             this.groupBox2.Controls.Add(this.label1);
             this.groupBox2.Controls.Add(this.label5);
             this.groupBox2.Controls.Add(this.lblTitle);
-            this.groupBox2.Dock = global::System.Windows.Forms.DockStyle.Top;
-            this.groupBox2.Location = new global::System.Drawing.Point(0, 0);
+            this.groupBox2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupBox2.Location = new System.Drawing.Point(0, 0);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new global::System.Drawing.Size(640, 65);
+            this.groupBox2.Size = new System.Drawing.Size(640, 65);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             this.label1.AutoSize = true;
-            this.label1.ForeColor = global::System.Drawing.Color.Maroon;
-            this.label1.Location = new global::System.Drawing.Point(12, 49);
+            this.label1.ForeColor = System.Drawing.Color.Maroon;
+            this.label1.Location = new System.Drawing.Point(12, 49);
             this.label1.Name = "label1";
-            this.label1.Size = new global::System.Drawing.Size(178, 13);
+            this.label1.Size = new System.Drawing.Size(178, 13);
             this.label1.TabIndex = 233;
             this.label1.Text = "Channel's name is 12 char maximum";
             this.label5.AutoSize = true;
-            this.label5.ForeColor = global::System.Drawing.Color.Maroon;
-            this.label5.Location = new global::System.Drawing.Point(189, 49);
+            this.label5.ForeColor = System.Drawing.Color.Maroon;
+            this.label5.Location = new System.Drawing.Point(189, 49);
             this.label5.Name = "label5";
-            this.label5.Size = new global::System.Drawing.Size(148, 13);
+            this.label5.Size = new System.Drawing.Size(148, 13);
             this.label5.TabIndex = 232;
             this.label5.Text = "اسم القناة 12 حرف كحد أقصى";
             this.lblTitle.AutoSize = true;
-            this.lblTitle.Font = new global::System.Drawing.Font("Arial", 16f, global::System.Drawing.FontStyle.Bold);
-            this.lblTitle.ForeColor = global::System.Drawing.Color.MidnightBlue;
-            this.lblTitle.ImeMode = global::System.Windows.Forms.ImeMode.NoControl;
-            this.lblTitle.Location = new global::System.Drawing.Point(100, 12);
+            this.lblTitle.Font = new System.Drawing.Font("Arial", 16f, System.Drawing.FontStyle.Bold);
+            this.lblTitle.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.lblTitle.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.lblTitle.Location = new System.Drawing.Point(100, 12);
             this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Size = new global::System.Drawing.Size(347, 26);
+            this.lblTitle.Size = new System.Drawing.Size(347, 26);
             this.lblTitle.TabIndex = 134;
             this.lblTitle.Text = "Whatsapp Channels قنوات الواتس اب";
             this.groupBox3.Controls.Add(this.DG);
-            this.groupBox3.Dock = global::System.Windows.Forms.DockStyle.Fill;
-            this.groupBox3.Location = new global::System.Drawing.Point(0, 65);
+            this.groupBox3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupBox3.Location = new System.Drawing.Point(0, 65);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new global::System.Drawing.Size(498, 385);
+            this.groupBox3.Size = new System.Drawing.Size(498, 385);
             this.groupBox3.TabIndex = 2;
             this.groupBox3.TabStop = false;
             this.DG.AllowUserToAddRows = false;
             this.DG.AllowUserToDeleteRows = false;
-            dataGridViewCellStyle1.BackColor = global::System.Drawing.Color.FromArgb(239, 224, 237);
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(239, 224, 237);
             this.DG.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.DG.BackgroundColor = global::System.Drawing.SystemColors.InactiveBorder;
-            dataGridViewCellStyle2.Alignment = global::System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle2.BackColor = global::System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle2.Font = new global::System.Drawing.Font("Tahoma", 8f);
-            dataGridViewCellStyle2.ForeColor = global::System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle2.SelectionBackColor = global::System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle2.SelectionForeColor = global::System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle2.WrapMode = global::System.Windows.Forms.DataGridViewTriState.True;
+            this.DG.BackgroundColor = System.Drawing.SystemColors.InactiveBorder;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 8f);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.DG.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
-            this.DG.ColumnHeadersHeightSizeMode = global::System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.DG.Columns.AddRange(new global::System.Windows.Forms.DataGridViewColumn[] {
+            this.DG.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DG.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Col_Name,
             this.Col_Status,
             this.Col_Date,
             this.Col_Activate,
             this.Col_Del});
-            dataGridViewCellStyle3.Alignment = global::System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle3.BackColor = global::System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle3.Font = new global::System.Drawing.Font("Tahoma", 8f);
-            dataGridViewCellStyle3.ForeColor = global::System.Drawing.SystemColors.ControlText;
-            dataGridViewCellStyle3.SelectionBackColor = global::System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle3.SelectionForeColor = global::System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle3.WrapMode = global::System.Windows.Forms.DataGridViewTriState.False;
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Tahoma", 8f);
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.DG.DefaultCellStyle = dataGridViewCellStyle3;
-            this.DG.Dock = global::System.Windows.Forms.DockStyle.Fill;
-            this.DG.Location = new global::System.Drawing.Point(3, 16);
+            this.DG.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DG.Location = new System.Drawing.Point(3, 16);
             this.DG.Name = "DG";
             this.DG.ReadOnly = true;
-            dataGridViewCellStyle4.Alignment = global::System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle4.BackColor = global::System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle4.Font = new global::System.Drawing.Font("Tahoma", 8f);
-            dataGridViewCellStyle4.ForeColor = global::System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle4.SelectionBackColor = global::System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle4.SelectionForeColor = global::System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle4.WrapMode = global::System.Windows.Forms.DataGridViewTriState.True;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle4.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle4.Font = new System.Drawing.Font("Tahoma", 8f);
+            dataGridViewCellStyle4.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle4.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.DG.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
             this.DG.RowHeadersWidth = 30;
-            this.DG.Size = new global::System.Drawing.Size(492, 366);
+            this.DG.Size = new System.Drawing.Size(492, 366);
             this.DG.TabIndex = 185;
-            this.DG.CellContentClick += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.DG_CellContentClick);
+            this.DG.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DG_CellContentClick);
             this.Col_Name.HeaderText = "Name الاسم";
             this.Col_Name.Name = "Col_Name";
             this.Col_Name.ReadOnly = true;
-            this.Col_Name.SortMode = global::System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Col_Name.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.Col_Name.Width = 130;
             this.Col_Status.HeaderText = "Default إفتراضي";
             this.Col_Status.Name = "Col_Status";
@@ -430,8 +429,8 @@ namespace EvroTo
             this.Col_Activate.Image = global::EvroTo.Properties.Resources.open_in_browser_xxl16;
             this.Col_Activate.Name = "Col_Activate";
             this.Col_Activate.ReadOnly = true;
-            this.Col_Activate.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-            this.Col_Activate.SortMode = global::System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.Col_Activate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Col_Activate.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             this.Col_Activate.ToolTipText = "Open whatsapp to activate or make sure that it's activated يتم فتح الواتس الب للتفعيل او التأكد من انه مفعل";
             this.Col_Activate.Width = 35;
             this.Col_Del.HeaderText = "";
@@ -444,8 +443,8 @@ namespace EvroTo
             this.dataGridViewImageColumn1.Image = global::EvroTo.Properties.Resources.Actions_edit_delete_icon;
             this.dataGridViewImageColumn1.Name = "dataGridViewImageColumn1";
             this.dataGridViewImageColumn1.ReadOnly = true;
-            this.dataGridViewImageColumn1.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewImageColumn1.SortMode = global::System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.dataGridViewImageColumn1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewImageColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             this.dataGridViewImageColumn1.ToolTipText = "Remove حذف";
             this.dataGridViewImageColumn1.Width = 35;
             this.dataGridViewImageColumn2.HeaderText = "";
@@ -454,22 +453,22 @@ namespace EvroTo
             this.dataGridViewImageColumn2.ReadOnly = true;
             this.dataGridViewImageColumn2.ToolTipText = "Remove حذف";
             this.dataGridViewImageColumn2.Width = 35;
-            this.AutoScaleDimensions = new global::System.Drawing.SizeF(96f, 96f);
-            this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new global::System.Drawing.Size(640, 450);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96f, 96f);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.ClientSize = new System.Drawing.Size(640, 450);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
-            this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "frmChannels";
             this.Text = "Channels القنوات";
-            this.Load += new global::System.EventHandler(this.frmChannels_Load);
+            this.Load += new System.EventHandler(this.frmChannels_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.groupBox3.ResumeLayout(false);
-            ((global::System.ComponentModel.ISupportInitialize)(this.DG)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DG)).EndInit();
             this.ResumeLayout(false);
         }
     }
