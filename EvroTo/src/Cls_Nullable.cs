@@ -329,14 +329,14 @@ public class Cls_Nullable
                 if (IsHj)
                 {
                     if (Cls_Dates.IsHijri(item))
-                        return (SqlDateTime)(DateTime.Parse(Cls_Dates.ReturnDate(Cls_Dates.HijriToGreg(item.ToString(),"dd/MM/yyyy"),IsHj)));
+                        return DateTime.Parse(Cls_Dates.ReturnDate(Cls_Dates.HijriToGreg(item,"dd/MM/yyyy"),IsHj));
                     else
                         return SqlDateTime.Null;
                 }
                 else
                 {
                     if (Cls_Dates.IsGreg(item))
-                        return (SqlDateTime)(DateTime.Parse(Cls_Dates.ReturnDate(item.ToString(), IsHj)));
+                        return DateTime.Parse(Cls_Dates.ReturnDate(item, IsHj));
                     else
                         return SqlDateTime.Null;
                 }
@@ -380,7 +380,7 @@ public class Cls_Nullable
         if (String.IsNullOrEmpty(item))
             return SqlString.Null;
         else
-            return (SqlString)Convert.ToString(item);
+            return item;
     }
 
 
@@ -440,7 +440,7 @@ public class Cls_Nullable
     /// </summary>
     public static string Bool_0_1_Value(bool chk)
     {
-        if (chk == true)
+        if (chk)
             return "1";
         else
             return "0";

@@ -239,7 +239,7 @@ public class cls_Setting
             this._rowsAffected = oleCmd.ExecuteNonQuery(); ;
             _rs = true;
         }
-        catch (Exception ex)
+        catch (Exception)
         {
             _rs = false;
         }
@@ -303,7 +303,7 @@ public class cls_Setting
             this._rowsAffected = oleCmd.ExecuteNonQuery(); ;
             _rs = true;
         }
-        catch (Exception ex)
+        catch (Exception)
         {
             _rs = false;
         }
@@ -333,7 +333,7 @@ public class cls_Setting
             this._rowsAffected = oleCmd.ExecuteNonQuery(); ;
             _rs = true;
         }
-        catch (Exception ex)
+        catch (Exception)
         {
             _rs = false;
         }

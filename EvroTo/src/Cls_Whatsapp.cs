@@ -25,10 +25,7 @@ public class Cls_Whatsapp
             if (number == "966500000000") return "sent";
 
 
-            string session = sender_no;
-
-
-            messenger = new Messenger(session);
+            messenger = new Messenger(sender_no);
             var m = new Message(number,
             msg, null, false, null);
 
@@ -59,8 +56,7 @@ public class Cls_Whatsapp
             if (number == "966500000000") return "sent";
 
 
-            string session = sender_no;
-            messenger = new Messenger(session);
+            messenger = new Messenger(sender_no);
           
             Message first_message = new Message(number, caption, attachement,false, null);
 
@@ -88,8 +84,7 @@ public class Cls_Whatsapp
 
 
 
-            string session = sender_no;
-            messenger = new Messenger(session);
+            messenger = new Messenger(sender_no);
             if (ispdf)
             {
                 var messages = new List<Message>
@@ -134,8 +129,7 @@ public class Cls_Whatsapp
     {
         try
         {
-            string session = sender_no;
-            messenger = new Messenger(session);
+            messenger = new Messenger(sender_no);
 
 
 
@@ -254,7 +248,7 @@ public class Cls_Whatsapp
 
     public static MessageButton[] msgButtons(string call_no, string call_title, string url,string url_title)
     {
-        bool iscall_valid= (call_no.StartsWith("+") ? true : false);
+        bool iscall_valid= call_no.StartsWith("+");
         bool isurl_valid= (cls_Tools.CheckURLValid(url));
 
         if ((!iscall_valid) && (!isurl_valid))

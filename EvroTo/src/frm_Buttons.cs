@@ -75,13 +75,13 @@ public class frm_Buttons : Form
 
     private void frm_Buttons_Load(object sender, EventArgs e)
     {
-        chkCall.Checked = ((cls_Tools.Get_Message_text("chkcalltext.txt").Trim() == "1") ? true : false);
+        chkCall.Checked = cls_Tools.Get_Message_text("chkcalltext.txt").Trim() == "1";
         txtCallText.Text = cls_Tools.Get_Message_text("calltext.txt");
         txtCallNumber.Text = cls_Tools.Get_Message_text("callnumber.txt");
-        chkURL.Checked = ((cls_Tools.Get_Message_text("chkurltext.txt").Trim() == "1") ? true : false);
+        chkURL.Checked = cls_Tools.Get_Message_text("chkurltext.txt").Trim() == "1";
         txtURLtext.Text = cls_Tools.Get_Message_text("urltext.txt");
         txtURLlink.Text = cls_Tools.Get_Message_text("urllink.txt");
-        chkYesNo.Checked = ((cls_Tools.Get_Message_text("chkyestext.txt").Trim() == "1") ? true : false);
+        chkYesNo.Checked = cls_Tools.Get_Message_text("chkyestext.txt").Trim() == "1";
         txtYes.Text = cls_Tools.Get_Message_text("yes.txt");
         txtNo.Text = cls_Tools.Get_Message_text("no.txt");
         Is_Loaded = true;

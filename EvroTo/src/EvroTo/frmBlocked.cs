@@ -94,7 +94,7 @@ namespace EvroTo
             dt = blk.get_All(null);
             DG.DataSource = dt;
 
-            lblRowCount.Text = Cls_Nullable.String_Value(dt.Rows.Count.ToString());
+            lblRowCount.Text = dt.Rows.Count.ToString();
 
 
             isloaded = true;
@@ -152,7 +152,7 @@ namespace EvroTo
             finally
             {
                 DG.DataSource = dt = blk.get_All(null);
-                lblRowCount.Text = Cls_Nullable.String_Value(dt.Rows.Count.ToString());
+                lblRowCount.Text = dt.Rows.Count.ToString();
 
             }
 
@@ -270,7 +270,7 @@ namespace EvroTo
         /// </summary>
         private void Fill_Data_List(cls_Blocked blk)
         {
-            blk.Blocked_ID = Cls_Nullable.Int_Value(lblID.Text.ToString());
+            blk.Blocked_ID = Cls_Nullable.Int_Value(lblID.Text);
             blk.Blocked_Mobile = txtMobileNumbe.Text;
 
         }
@@ -337,10 +337,10 @@ namespace EvroTo
                 if (result2 == DialogResult.Yes)
                 {
 
-                    if (blk.Delete(blocked_ID, (OleDbTransaction)null))
+                    if (blk.Delete(blocked_ID, null))
                     {
                         DG.DataSource = dt = blk.get_All(null);
-                        lblRowCount.Text = Cls_Nullable.String_Value( dt.Rows.Count.ToString());
+                        lblRowCount.Text = dt.Rows.Count.ToString();
                     }
                 }
             }
@@ -393,10 +393,10 @@ namespace EvroTo
                 if (result2 == DialogResult.Yes)
                 {
 
-                    if (blk.Delete(txtMobileNumbe.Text.Trim(), (OleDbTransaction)null))
+                    if (blk.Delete(txtMobileNumbe.Text.Trim(), null))
                     {
                         DG.DataSource = dt = blk.get_All(null);
-                        lblRowCount.Text = Cls_Nullable.String_Value(dt.Rows.Count.ToString());
+                        lblRowCount.Text = dt.Rows.Count.ToString();
                     }
                 }
             }
@@ -499,7 +499,7 @@ namespace EvroTo
             finally
             {
                 DG.DataSource = dt = blk.get_All(null);
-                lblRowCount.Text = Cls_Nullable.String_Value(dt.Rows.Count.ToString());
+                lblRowCount.Text = dt.Rows.Count.ToString();
                 cls_DB.Close_OLE_Connection();
             }
 

@@ -20,32 +20,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Application = System.Windows.Forms.Application;
-using MessageBox = System.Windows.Forms.MessageBox;
-using Button = System.Windows.Forms.Button;
-using Clipboard = System.Windows.Forms.Clipboard;
-using ComboBox = System.Windows.Forms.ComboBox;
-using ContextMenuStrip = System.Windows.Forms.ContextMenuStrip;
-using DataGridView = System.Windows.Forms.DataGridView;
-using DataGridViewAutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode;
-using DataTable = System.Data.DataTable;
-using DateTime = System.DateTime;
-using KeyPressEventArgs = System.Windows.Forms.KeyPressEventArgs;
-using KeyEventArgs = System.Windows.Forms.KeyEventArgs;
-using Keys = System.Windows.Forms.Keys;
-using Label = System.Windows.Forms.Label;
-using ListDictionary = System.Collections.Specialized.ListDictionary;
-using SendKeys = System.Windows.Forms.SendKeys;
-using Task = System.Threading.Tasks.Task;
-using TextBox = System.Windows.Forms.TextBox;
-using Timer = System.Windows.Forms.Timer;
-using Cursor = System.Windows.Forms.Cursor;
-using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
-using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
-using CheckBox = System.Windows.Forms.CheckBox;
-using Encoding = System.Text.Encoding;
-using LinkLabel = System.Windows.Forms.LinkLabel;
-using LinkLabelLinkClickedEventArgs = System.Windows.Forms.LinkLabelLinkClickedEventArgs;
 using Message = WhatsAppLib.Message;
 using MessageButton = WhatsAppLib.MessageButton;
 using Messenger = WhatsAppLib.Messenger;
@@ -184,7 +158,7 @@ namespace EvroTo
                     if (proc.Delete(proc_id, false, null))
                     {
                         DG.DataSource = proc.get_All(null);
-                        lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                        lblRowCount.Text = DG.Rows.Count.ToString();
                         proc.Set_Grid_Cell_Colers(DG);
                         Set_Summary();
                     }
@@ -211,7 +185,7 @@ namespace EvroTo
                     if (proc.Delete(proc_id, true, null))
                     {
                         DG.DataSource = proc.get_All(null);
-                        lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                        lblRowCount.Text = DG.Rows.Count.ToString();
                         proc.Set_Grid_Cell_Colers(DG);
                         Set_Summary();
                     }
@@ -317,7 +291,7 @@ namespace EvroTo
             // Reloads only after btnImport_Click has returned, so rows it wrote during that call
             // appear in the grid.
             DG.DataSource = proc.get_All(null);
-            lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+            lblRowCount.Text = DG.Rows.Count.ToString();
         }
 
         /// <summary>
@@ -367,15 +341,15 @@ namespace EvroTo
                 pB.Minimum = 0;
                 pB.Value = 0;
                 pB.Maximum = DG.Rows.Count;
-                foreach (DataGridViewRow dgvMyNewRow in DG.Rows)
+                foreach (DataGridViewRow row in DG.Rows)
                 {
                     strMsg = ".";
                     // Set_Data returns the filled object, and it replaces the shared proc field
                     // for each row; after the loop, proc holds the last row's object.
-                    proc = new cls_Processing().Set_Data (dgvMyNewRow , sett.Country_Code.ToString());
+                    proc = new cls_Processing().Set_Data (row , sett.Country_Code.ToString());
                     messages.Add(new Message(proc.mobile_number, strMsg, null, false, null)
                     {
-                        MetaData = new MessageEvroToExtraInfo(proc.Processing_ID, dgvMyNewRow.Index , proc.mobile_name)
+                        MetaData = new MessageEvroToExtraInfo(proc.Processing_ID, row.Index , proc.mobile_name)
                     });
 
                     i++;

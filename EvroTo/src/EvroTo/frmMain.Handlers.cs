@@ -50,7 +50,7 @@ namespace EvroTo
                     if (proc.ActivateFailed(null, "f"))
                     {
                         DG.DataSource = proc.get_All(null);
-                        lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                        lblRowCount.Text = DG.Rows.Count.ToString();
                         Set_Summary();
                     }
                 }
@@ -156,7 +156,7 @@ namespace EvroTo
             if (proc.DeleteUpToLastSent(null))
             {
                 DG.DataSource = proc.get_All(null);
-                lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                lblRowCount.Text = DG.Rows.Count.ToString();
                 Set_Summary();
             }
         }
@@ -224,7 +224,7 @@ namespace EvroTo
                     if (proc.ActivateFailed(null, "a"))
                     {
                         DG.DataSource =  proc.get_All(null);
-                        lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                        lblRowCount.Text = DG.Rows.Count.ToString();
                         Set_Summary();
                     }
                 }
@@ -370,7 +370,7 @@ namespace EvroTo
         {
              
             DG.DataSource = proc.get_All(null);
-            lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+            lblRowCount.Text = DG.Rows.Count.ToString();
 
             proc.Set_Grid_Cell_Colers(DG);
         }
@@ -488,7 +488,6 @@ namespace EvroTo
         /// </summary>
         private string Get_Random_Message()
         {
-            Random random = new Random();
             string msg = txtMsg01.Text;
             // `Next(1, 11)` returns 1 to 10 inclusive, one value per variant, so the default
             // branch is only a guard.
@@ -607,7 +606,7 @@ namespace EvroTo
             if (frm.Is_Imported)
             {
                 DG.DataSource = proc.get_All(null);
-                lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                lblRowCount.Text = DG.Rows.Count.ToString();
             }
         }
 
@@ -623,7 +622,7 @@ namespace EvroTo
             if (frm.Is_Imported)
             {
                 DG.DataSource = proc.get_All(null);
-                lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                lblRowCount.Text = DG.Rows.Count.ToString();
             }
         }
 
@@ -635,7 +634,7 @@ namespace EvroTo
             if (frm.Is_Imported)
             {
                 DG.DataSource = proc.get_All(null);
-                lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                lblRowCount.Text = DG.Rows.Count.ToString();
             }
         }
 
@@ -760,8 +759,7 @@ namespace EvroTo
                 picPath = Path.GetFullPath(openFileDialog1.FileName);
 
                 
-                Button b = new Button();
-                b = (Button)sender;
+                Button b = (Button)sender;
                 // The target box is chosen from the button's `Name` string, so renaming a button
                 // in the designer quietly routes its path to the default box.
                 switch (b.Name)

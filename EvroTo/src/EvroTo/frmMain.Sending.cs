@@ -70,7 +70,6 @@ namespace EvroTo
                         }
                         else if (txtMsg01.Text.Trim() != "")
                         {
-                            Msg = "";
                             // Get_Random_Message supplies the body, and Build_Message fills in
                             // this row's fields, adding the date and time and a random key when
                             // those settings are on.
@@ -514,7 +513,7 @@ namespace EvroTo
             // After the import dialog closes, the grid is rebound from the store and the row count
             // refreshed so the new numbers appear.
             DG.DataSource = proc.get_All(null);
-            lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+            lblRowCount.Text = DG.Rows.Count.ToString();
         }
         private void MnuImportFromGroup_Click(object sender, EventArgs e)
         {
@@ -522,7 +521,7 @@ namespace EvroTo
             frm.Icon = this.Icon;
             frm.ShowDialog();
             DG.DataSource = proc.get_All(null);
-            lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+            lblRowCount.Text = DG.Rows.Count.ToString();
         }
         private void btnExport_Click(object sender, EventArgs e)
         {
@@ -558,7 +557,7 @@ namespace EvroTo
                     if (proc.DeleteAll(null))
                     {
                         DG.DataSource = proc.get_All(null);
-                        lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                        lblRowCount.Text = DG.Rows.Count.ToString();
                         Set_Summary();
                     }
                 }
@@ -583,7 +582,7 @@ namespace EvroTo
                     if (proc.DeleteStatus(1, null))
                     {
                         DG.DataSource = proc.get_All(null);
-                        lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                        lblRowCount.Text = DG.Rows.Count.ToString();
                         proc.Set_Grid_Cell_Colers(DG);
                         Set_Summary();
                     }
@@ -607,7 +606,7 @@ namespace EvroTo
                     if (proc.DeleteStatus(3, null))
                     {
                         DG.DataSource = proc.get_All(null);
-                        lblRowCount.Text = Cls_Nullable.String_Value(DG.Rows.Count.ToString());
+                        lblRowCount.Text = DG.Rows.Count.ToString();
                         proc.Set_Grid_Cell_Colers(DG);
                         Set_Summary();
                     }

@@ -382,7 +382,7 @@ namespace EvroTo
                 if (sett.AutoReply)
                     Cls_Whatsapp.Load_Auto_Reply(messenger);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -411,13 +411,13 @@ namespace EvroTo
             if(!Ch_Round)
                 Check_Round(done);
         }
-        private void Check_Round(int don)
+        private void Check_Round(int done)
         {
             if (chkMaxNumber.Checked)
             {
                 // Trips once finished rows reach the cap, e.g. a cap of 50 fires on the refresh
                 // that first shows 50 or more done.
-                if (don >= Cls_Nullable.Int_Value(txtRndCount.Text))
+                if (done >= Cls_Nullable.Int_Value(txtRndCount.Text))
                 {
                     // With the stop option ticked, the run simply stops and no countdown or
                     // restart follows.

@@ -759,11 +759,7 @@ namespace EvroTo.App_Code
             OleDbEnumerator oLEs = new OleDbEnumerator();
             // Lists the OLE DB providers registered on this machine and looks for the exact name
             // "Microsoft.ACE.OLEDB.12.0".
-            bool found = oLEs.GetElements().AsEnumerable().Any(x => x.Field<string>("SOURCES_NAME") == "Microsoft.ACE.OLEDB.12.0");
-
-            bool result = false;
-            result = found;
-            return result;
+            return oLEs.GetElements().AsEnumerable().Any(x => x.Field<string>("SOURCES_NAME") == "Microsoft.ACE.OLEDB.12.0");
         }
 
         public static bool Is_AccessDatabaseEngine_File_Exist()
