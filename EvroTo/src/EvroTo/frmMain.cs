@@ -466,17 +466,11 @@ namespace EvroTo
                                 cls_Tools.Close_Chrome();
 
                                 Channel_Intialize(cls_Glb_Varibales.Sender_Mobile);
-
-                                timerwait.Start();
                             }
-                            else
-                                timerwait.Start();
                         }
-                        else
-                        {
-                            // Without swapping, the same sender resumes once the countdown ends.
-                            timerwait.Start();
-                        }
+                        // With or without a swap, the countdown starts; without one the same
+                        // sender resumes once it ends.
+                        timerwait.Start();
                     }
                     
                 }
